@@ -33,4 +33,175 @@ public class EngineJobTests : SceneTest
         Assert.Equal(3, InsantiateAiS.total_bombs);
         Assert.All(copies, c => Assert.Contains(spawner.points, p => p.transform.position.x == c.transform.position.x));
     }
+
+    [Fact]
+    public void HostageEnteringTheTriggerIsControlledUntilItLeaves()
+    {
+        TriggerHostage trigger = EngineHost.Load<TriggerHostage>();
+        GameObject hostage = EngineHost.SceneObject("hostage");
+        hostage.GetComponent<CapsuleCollider>().tag = "Hostage";
+        ControllerHostage controller = hostage.GetComponent<ControllerHostage>();
+        controller.enabled = false;
+        EngineHost.Frame();
+
+        trigger.gameObject.SendMessage("OnTriggerEnter", hostage.GetComponent<Collider>());
+        Assert.True(controller.enabled);
+        Assert.True(TriggerHostage.isPicked);
+
+        trigger.gameObject.SendMessage("OnTriggerExit", hostage.GetComponent<Collider>());
+        Assert.False(controller.enabled);
+        Assert.False(TriggerHostage.isPicked);
+    }
+
+    [Fact]
+    public void FollowerWalksToThePlayerAndIdlesWithinFourUnits()
+    {
+        GameObject player = EngineHost.SceneObject("player");
+        player.tag = "Player";
+        player.transform.position = new Vector3(10f, 0f, 0f);
+        followPlayer follower = EngineHost.Load<followPlayer>();
+        follower.nav = follower.GetComponent<NavMeshAgent>();
+        EngineHost.Frames(2);
+
+        Assert.Equal(player.transform.position, follower.nav.destination);
+        Assert.Equal("walk", follower.GetComponent<Animation>().playing);
+        Assert.True(follower.nav.enabled);
+
+        player.transform.position = new Vector3(3f, 0f, 0f);
+        EngineHost.Frame();
+        Assert.Equal("idle", follower.GetComponent<Animation>().playing);
+        Assert.False(follower.nav.enabled);
+    }
+
+    [Fact]
+    public void BombTriggerRemovesABombAndCountsMetal()
+    {
+        bombTrigger trigger = EngineHost.Load<bombTrigger>();
+        GameObject bomb = EngineHost.SceneObject("bomb");
+        bomb.GetComponent<BoxCollider>().tag = "bomb";
+        GameObject robot = EngineHost.SceneObject("robot");
+        robot.GetComponent<CapsuleCollider>().tag = "Metal";
+        int before = bombTrigger.Flesh_Counter;
+
+        trigger.gameObject.SendMessage("OnTriggerEnter", bomb.GetComponent<Collider>());
+        trigger.gameObject.SendMessage("OnTriggerEnter", robot.GetComponent<Collider>());
+        Assert.True(bomb);
+        Assert.Equal(before + 1, bombTrigger.Flesh_Counter);
+        EngineHost.Frames(7);
+        Assert.False(bomb);
+        Assert.True(robot);
+    }
+
+    [Fact]
+    public void OnlyTheActiveWeaponsIconIsShown()
+    {
+        GameObject mp5 = EngineHost.SceneObject("MP5");
+        mp5.AddComponent<activatorGunner>();
+        GameObject katana = EngineHost.SceneObject("Katana");
+        katana.AddComponent<activatorGunner>();
+        katana.SetActive(false);
+        WeaponIconsManager icons = EngineHost.Load<WeaponIconsManager>();
+        EngineHost.Frame();
+
+        Assert.True(icons.MP5Image.activeSelf);
+        Assert.False(icons.KatanaImage.activeSelf || icons.AK47Image.activeSelf || icons.m4.activeSelf);
+
+        mp5.SetActive(false);
+        katana.SetActive(true);
+        EngineHost.Frame();
+        Assert.True(icons.KatanaImage.activeSelf);
+        Assert.False(icons.MP5Image.activeSelf);
+    }
+
+    [Fact]
+    public void MinimapRadiusIsTheNarrowerHalfOfTheRectAndTheArrowTurns()
+    {
+        InnerMap map = EngineHost.Load<InnerMap>();
+        map.InnerMapRect.sizeDelta = new Vector2(300f, 200f);
+        Assert.Equal(100f, map.getMapRadius());
+
+        MapArrow arrow = EngineHost.Load<MapArrow>();
+        Quaternion turn = Quaternion.Euler(0f, 0f, 90f);
+        arrow.rotate(turn);
+        Assert.Equal(turn, arrow.transform.rotation);
+    }
+
+    [Fact]
+    public void ParticleObjectsGoOnceTheirParticlesEndOrTheirDelayPasses()
+    {
+        CFX_AutoDestructShuriken destroyed = EngineHost.Load<CFX_AutoDestructShuriken>();
+        destroyed.GetComponent<ParticleSystem>().duration = 1f;
+        CFX_AutoDestructShuriken deactivated = EngineHost.Load<CFX_AutoDestructShuriken>();
+        deactivated.OnlyDeactivate = true;
+        deactivated.GetComponent<ParticleSystem>().duration = 1f;
+        WFX_Demo_DeleteAfterDelay delayed = EngineHost.Load<WFX_Demo_DeleteAfterDelay>();
+        delayed.delay = 2f;
+
+        EngineHost.Frames(30);
+        Assert.True(destroyed && deactivated.gameObject.activeSelf && delayed);
+        EngineHost.Frames(60);
+        Assert.False(destroyed);
+        Assert.True(deactivated);
+        Assert.False(deactivated.gameObject.activeSelf);
+        Assert.True(delayed);
+        EngineHost.Frames(40);
+        Assert.False(delayed);
+    }
+
+    [Fact]
+    public void LightTogglesEveryFlickerTime()
+    {
+        WFX_LightFlicker flicker = EngineHost.Load<WFX_LightFlicker>();
+        flicker.time = 0.5f;
+        Light light = flicker.GetComponent<Light>();
+        EngineHost.Frame();
+        Assert.False(light.enabled);
+        EngineHost.Frames(20);
+        Assert.False(light.enabled);
+        EngineHost.Frames(15);
+        Assert.True(light.enabled);
+    }
+
+    [Fact]
+    public void MeshBillboardTurnsTheMeshCopyToFaceTheCamera()
+    {
+        GameObject cam = EngineHost.SceneObject("camera");
+        cam.AddComponent<Camera>();
+        cam.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
+        GameObject particles = EngineHost.SceneObject("particles");
+        Mesh shared = new Mesh();
+        shared.vertices = new[] { Vector3.forward };
+        particles.AddComponent<ParticleSystemRenderer>().mesh = shared;
+        particles.AddComponent<WFX_ParticleMeshBillboard>();
+        EngineHost.Frame();
+
+        Mesh copy = particles.GetComponent<ParticleSystemRenderer>().mesh;
+        Assert.NotSame(shared, copy);
+        Assert.Equal(Vector3.forward.z, shared.vertices[0].z);
+        Assert.Equal(1f, copy.vertices[0].x, 4);
+        Assert.Equal(0f, copy.vertices[0].z, 4);
+    }
+
+    [Fact]
+    public void SpinnersTurnAtTheirSpeed()
+    {
+        rotatorGuns guns = EngineHost.Load<rotatorGuns>();
+        guns.rotation_speed = 90f;
+        Xample_TestLayoutRotator layout = EngineHost.Load<Xample_TestLayoutRotator>();
+        layout.rotation = -90f;
+        Rotateobject spun = EngineHost.Load<Rotateobject>();
+        spun.speed = 90f;
+        WFX_Demo_RandomDir random = EngineHost.Load<WFX_Demo_RandomDir>();
+        Time.timeScale = 0f;
+        EngineHost.Frame();
+        Vector3 start = spun.transform.forward;
+        EngineHost.Frames(60);
+
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(1f, guns.transform.forward.x, 3);
+        Assert.Equal(-1f, layout.transform.forward.x, 3);
+        Assert.Equal(0f, Vector3.Dot(start, spun.transform.forward), 3);
+        Assert.Equal(1f, spun.transform.up.y, 3);
+        Assert.Equal(1f, random.transform.up.y, 3);
+    }
 }
