@@ -986,7 +986,7 @@ public class InGameBuilding : MonoBehaviour
                 // for the first level cleared after the scene loads.
                 if (admobsss == false)
                 {
-                    AdsManager.Instance.newLevelCompleteee();
+                    AdsManager.Instance.LevelCompleteee();
                     admobsss = true;
                 }
             }
@@ -1019,7 +1019,7 @@ public class InGameBuilding : MonoBehaviour
 
                 if (admobsss == false)
                 {
-                    AdsManager.Instance.newLevelCompleteee();
+                    AdsManager.Instance.LevelCompleteee();
                     admobsss = true;
                 }
             }
@@ -1048,7 +1048,7 @@ public class InGameBuilding : MonoBehaviour
                 Dialog_Cleared.SetActive(true);
                 if (admobsss == false)
                 {
-                    AdsManager.Instance.newLevelCompleteee();
+                    AdsManager.Instance.LevelCompleteee();
                     admobsss = true;
                 }
             }
@@ -1076,7 +1076,7 @@ public class InGameBuilding : MonoBehaviour
                 Dialog_Cleared.SetActive(true);
                 if (admobsss == false)
                 {
-                    AdsManager.Instance.newLevelCompleteee();
+                    AdsManager.Instance.LevelCompleteee();
                     admobsss = true;
                 }
             }
