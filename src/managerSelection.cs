@@ -219,8 +219,8 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 	/// <summary>
 	/// Level 1 skips the unlock check. Static fields keep their values across
 	/// Application.LoadLevel, so every Ln must set them before loading. Bomb disposal is tested
-	/// first, so it wins if both mode flags are set. isLevelMode is only ever set to true here,
-	/// never cleared.
+	/// first, so it wins if both mode flags are set. isLevelMode is set to true here and cleared
+	/// by the other MissionSelect handlers.
 	/// </summary>
 	public void L1() {
 
