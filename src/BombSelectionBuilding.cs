@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Level-select menu for the campaign whose progress is saved under "bombbuilding". It reads the
-/// mode flags from MissionSelectAssult. Level N opens once the saved value reaches N, and level 1
+/// mode flags from MissionSelectBuilding. Level N opens once the saved value reaches N, and level 1
 /// is never locked.
 /// </summary>
 public class BombSelectionBuilding : MonoBehaviour {
@@ -271,16 +271,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 		level = 1;
 		// If both mode flags are set, bomb disposal wins. isLevelMode is set true for plain combat
 		// and nothing here resets it.
-		if(MissionSelectAssult.isbombsDisposal == true)
+		if(MissionSelectBuilding.isbombsDisposal == true)
 		{
 			bombsInsantiate.SpawnCount = 1;
-		}else if(MissionSelectAssult.isHosatge == true)
+		}else if(MissionSelectBuilding.isHosatge == true)
 		{
 			HostageInsantiate.SpawnCount = 1;
 		}
 		else
 		{
-			MissionSelectAssult.isLevelMode = true;	
+			MissionSelectBuilding.isLevelMode = true;	
 		}
 
 		// Level 1 gives 2 enemies, 2 minutes, and 1 bomb or hostage.
@@ -301,16 +301,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 			locked2.SetActive(false);
 
 			level = 2;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 1;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 1;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			InsantiateAiS.SpawnCount = 3;
 			DisplayTimer.minutes = 3f;
@@ -333,16 +333,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 			locked3.SetActive(false);
 
 			level = 3;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 2;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 2;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			// For levels 1 to 7, the enemy count and the minutes move together, one more each
 			// level. Level 4 gives 5 enemies and 5 minutes.
@@ -366,16 +366,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 			locked4.SetActive(false);
 
 			level = 4;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 2;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 2;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			InsantiateAiS.SpawnCount = 5;
 			DisplayTimer.minutes = 5f;
@@ -397,16 +397,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 			locked5.SetActive(false);
 
 			level = 5;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 3;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 3;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			InsantiateAiS.SpawnCount = 6;
 			DisplayTimer.minutes = 6f;
@@ -428,16 +428,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 			locked6.SetActive(false);
 
 			level = 6;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 3;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 3;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			InsantiateAiS.SpawnCount = 7;
 			DisplayTimer.minutes = 7f;
@@ -459,16 +459,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 			locked7.SetActive(false);
 
 			level = 7;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			InsantiateAiS.SpawnCount = 8;
 			DisplayTimer.minutes = 8f;
@@ -487,16 +487,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 			Play_clip();
 
 			level = 8;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			InsantiateAiS.SpawnCount = 8;
 			// Level 8 breaks that pattern: 8 enemies but only 7 minutes.
@@ -516,16 +516,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 			Play_clip();
 
 			level = 9;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			InsantiateAiS.SpawnCount = 9;
 			DisplayTimer.minutes = 8f;
@@ -544,16 +544,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 			Play_clip();
 
 			level = 10;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			InsantiateAiS.SpawnCount = 10;
 			DisplayTimer.minutes = 8f;
@@ -572,16 +572,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 			Play_clip();
 
 			level = 11;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 5;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			InsantiateAiS.SpawnCount = 11;
 			DisplayTimer.minutes = 8f;
@@ -600,17 +600,17 @@ public class BombSelectionBuilding : MonoBehaviour {
 			Play_clip();
 
 			level = 12;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				// The objective count is 4 here, one less than at level 11.
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			InsantiateAiS.SpawnCount = 11;
 			DisplayTimer.minutes = 7f;
@@ -629,16 +629,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 			Play_clip();
 
 			level = 13;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 5;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			InsantiateAiS.SpawnCount = 12;
 			// Levels 13 to 15 shrink the timer to 3, 2 and 1 minutes as enemies rise to 12, 13 and
@@ -659,16 +659,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 			Play_clip();
 
 			level = 14;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 5;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			InsantiateAiS.SpawnCount = 13;
 			DisplayTimer.minutes = 2f;
@@ -687,16 +687,16 @@ public class BombSelectionBuilding : MonoBehaviour {
 			Play_clip();
 
 			level = 15;
-			if(MissionSelectAssult.isbombsDisposal == true)
+			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 5;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectBuilding.isHosatge == true)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else
 			{
-				MissionSelectAssult.isLevelMode = true;	
+				MissionSelectBuilding.isLevelMode = true;	
 			}
 			InsantiateAiS.SpawnCount = 15;
 			DisplayTimer.minutes = 1f;

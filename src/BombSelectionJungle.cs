@@ -183,16 +183,16 @@ public class BombSelectionJungle : MonoBehaviour {
 		// A bomb-disposal mission takes priority over a hostage mission if both flags are set. If
 		// neither is set, only isLevelMode is turned on and both spawn counts keep their old
 		// values.
-		if (MissionSelectAssult.isbombsDisposal) {
+		if (MissionSelectJungle.isbombsDisposal) {
 			bombsInsantiate.SpawnCount=1;
 		}
-		else if(MissionSelectAssult.isHosatge)
+		else if(MissionSelectJungle.isHosatge)
 		{
 			HostageInsantiate.SpawnCount=1;
 		}
 		
 		else {
-			MissionSelectAssult.isLevelMode=true;
+			MissionSelectJungle.isLevelMode=true;
 		}
 		// Through level 7, the enemy count and the timer minutes both equal level + 1. For
 		// example, L3 gives 4 enemies and 4 minutes, with 2 bombs or hostages.
@@ -210,16 +210,16 @@ public class BombSelectionJungle : MonoBehaviour {
 		Play_clip ();
 		locked2.SetActive (false);
 		level = 2;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=1;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=1;
 			}
 			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			InsantiateAiS.SpawnCount = 3;
 			DisplayTimer.minutes = 3;
@@ -241,16 +241,16 @@ public class BombSelectionJungle : MonoBehaviour {
 		Play_clip ();
 		locked3.SetActive (false);
 		level = 3;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=2;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=2;
 			}
 			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			InsantiateAiS.SpawnCount = 4;
 			DisplayTimer.minutes = 4;
@@ -272,16 +272,16 @@ public class BombSelectionJungle : MonoBehaviour {
 			Play_clip ();
 			locked4.SetActive (false);
 		level = 4;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=2;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=2;
 			}
 			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			InsantiateAiS.SpawnCount = 5;
 			DisplayTimer.minutes = 5;
@@ -302,16 +302,16 @@ public class BombSelectionJungle : MonoBehaviour {
 		Play_clip ();
 		locked5.SetActive (false);
 		level = 5;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=3;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=3;
 			}
 			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			InsantiateAiS.SpawnCount = 6;
 			DisplayTimer.minutes = 6;
@@ -333,16 +333,16 @@ public class BombSelectionJungle : MonoBehaviour {
 		Play_clip ();
 		locked6.SetActive (false);
 		level = 6;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=3;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=3;
 			}
 			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			InsantiateAiS.SpawnCount = 7;
 			DisplayTimer.minutes = 7;
@@ -361,16 +361,16 @@ public class BombSelectionJungle : MonoBehaviour {
 		Play_clip ();
 		locked7.SetActive (false);
 		level = 7;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=4;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=4;
 			}
 			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			InsantiateAiS.SpawnCount = 8;
 			DisplayTimer.minutes = 8;
@@ -391,16 +391,16 @@ public class BombSelectionJungle : MonoBehaviour {
 		if(PlayerPrefs.GetInt("bombJungle")>=8){
 		Play_clip ();
 		level = 8;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=4;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=4;
 			}
 			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			// From level 8 on, the numbers no longer follow the level. Enemies rise slowly and the
 			// minutes drop, down to 1 minute for 15 enemies at level 15.
@@ -420,16 +420,16 @@ public class BombSelectionJungle : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("bombJungle") >= 9) {
 		Play_clip ();
 		level = 9;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=4;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=4;
 			}
 			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			InsantiateAiS.SpawnCount = 9;
 			DisplayTimer.minutes = 8;
@@ -448,16 +448,16 @@ public class BombSelectionJungle : MonoBehaviour {
 		{
 		Play_clip ();
 		level = 10;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=4;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=4;
 			}
 			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			InsantiateAiS.SpawnCount = 10;
 			DisplayTimer.minutes = 8;
@@ -475,16 +475,16 @@ public class BombSelectionJungle : MonoBehaviour {
 		if(PlayerPrefs.GetInt("bombJungle")>=11){
 		Play_clip ();
 		level = 11;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=5;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=5;
 			}
 			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			InsantiateAiS.SpawnCount = 11;
 			DisplayTimer.minutes = 8;
@@ -502,16 +502,16 @@ public class BombSelectionJungle : MonoBehaviour {
 		if(PlayerPrefs.GetInt("bombJungle")>=12){
 		Play_clip ();
 		level = 12;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=4;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=4;
 			}
 			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			InsantiateAiS.SpawnCount = 11;
 			DisplayTimer.minutes = 7;
@@ -529,16 +529,16 @@ public class BombSelectionJungle : MonoBehaviour {
 		if(PlayerPrefs.GetInt("bombJungle")>=13){
 		Play_clip ();
 		level = 13;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=5;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=5;
 			}
 			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			InsantiateAiS.SpawnCount = 12;
 			DisplayTimer.minutes = 3;
@@ -556,16 +556,16 @@ public class BombSelectionJungle : MonoBehaviour {
 		if(PlayerPrefs.GetInt("bombJungle")>=14){
 		Play_clip ();
 		level = 14;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=5;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=5;
 			}
 			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			InsantiateAiS.SpawnCount = 13;
 			DisplayTimer.minutes = 2;
@@ -584,15 +584,15 @@ public class BombSelectionJungle : MonoBehaviour {
 		{
 		Play_clip ();
 		level = 15;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=5;
 			}			
-			else if(MissionSelectAssult.isHosatge)
+			else if(MissionSelectJungle.isHosatge)
 			{
 				HostageInsantiate.SpawnCount=5;
 			}			
 			else {
-				MissionSelectAssult.isLevelMode=true;
+				MissionSelectJungle.isLevelMode=true;
 			}
 			InsantiateAiS.SpawnCount = 15;
 			DisplayTimer.minutes = 1;

@@ -173,13 +173,13 @@ public class HostageSelectionBuilding : MonoBehaviour {
 		level = 1;
 		// Bomb disposal wins if both mode flags are set. Only when neither is set is level mode
 		// switched on, and nothing here switches it off.
-		if (MissionSelectAssult.isbombsDisposal) {
+		if (MissionSelectBuilding.isbombsDisposal) {
 			bombsInsantiate.SpawnCount = 1;
-		} else if (MissionSelectAssult.isHosatge) {
+		} else if (MissionSelectBuilding.isHosatge) {
 			HostageInsantiate.SpawnCount = 1;
 		} else {
 
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 		}
 		InsantiateAiS.SpawnCount = 2;
 		DisplayTimer.minutes = 2;
@@ -198,14 +198,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			Play_clip ();
 			locked2.SetActive(false);
 			level = 2;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 1;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 1;
 			}
 			else {
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 3;
 			DisplayTimer.minutes = 3;
@@ -231,14 +231,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			Play_clip ();
 			locked3.SetActive(false);
 			level = 3;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 2;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 2;
 			}
 			else {
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 4;
 			DisplayTimer.minutes = 4;
@@ -259,14 +259,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			Play_clip ();
 			locked4.SetActive(false);
 			level = 4;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 2;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 2;
 			}
 			else {
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 5;
 			DisplayTimer.minutes = 5;
@@ -287,14 +287,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			Play_clip ();
 			locked5.SetActive(false);
 			level = 5;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 3;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 3;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 6;
 			DisplayTimer.minutes = 6;
@@ -315,14 +315,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			Play_clip ();
 			locked6.SetActive(false);
 			level = 6;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 3;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 3;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 7;
 			DisplayTimer.minutes = 7;
@@ -343,14 +343,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			Play_clip ();
 			locked7.SetActive(false);
 			level = 7;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 8;
 			DisplayTimer.minutes = 8;
@@ -373,14 +373,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 8;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 8;
 			DisplayTimer.minutes = 7;
@@ -400,14 +400,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 9;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 9;
 			DisplayTimer.minutes = 8;
@@ -425,14 +425,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 10;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 10;
 			DisplayTimer.minutes = 8;
@@ -451,14 +451,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 11;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 11;
 			DisplayTimer.minutes = 8;
@@ -477,14 +477,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 12;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 11;
 			DisplayTimer.minutes = 7;
@@ -503,14 +503,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 13;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 12;
 			// Level 13 cuts the timer to 3 minutes against 12 enemies. Levels 14 and 15 drop it
@@ -531,14 +531,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 14;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 13;
 			DisplayTimer.minutes = 2;
@@ -557,14 +557,14 @@ public class HostageSelectionBuilding : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 15;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectBuilding.isHosatge) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectBuilding.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 15;
 			DisplayTimer.minutes = 1;

@@ -171,13 +171,13 @@ public class HostageSelectionJungle : MonoBehaviour {
 		level = 1;
 		// When both mode flags are set, bomb disposal takes priority. Level mode is turned on only
 		// when neither is set, and it is never turned off here.
-		if (MissionSelectAssult.isbombsDisposal) {
+		if (MissionSelectJungle.isbombsDisposal) {
 			bombsInsantiate.SpawnCount = 1;
-		} else if (MissionSelectAssult.isHosatge) {
+		} else if (MissionSelectJungle.isHosatge) {
 			HostageInsantiate.SpawnCount = 1;
 		} else {
 			
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 		}
 		InsantiateAiS.SpawnCount = 2;
 		DisplayTimer.minutes = 2;
@@ -195,14 +195,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 			Play_clip ();
 			locked2.SetActive(false);
 			level = 2;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 1;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 1;
 			}
 			else {
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 3;
 			DisplayTimer.minutes = 3;
@@ -228,14 +228,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 			Play_clip ();
 			locked3.SetActive(false);
 			level = 3;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 2;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 2;
 			}
 			else {
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 4;
 			DisplayTimer.minutes = 4;
@@ -256,14 +256,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 			Play_clip ();
 			locked4.SetActive(false);
 			level = 4;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 2;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 2;
 			}
 			else {
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 5;
 			DisplayTimer.minutes = 5;
@@ -284,14 +284,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 			Play_clip ();
 			locked5.SetActive(false);
 			level = 5;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 3;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 3;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 6;
 			DisplayTimer.minutes = 6;
@@ -312,14 +312,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 			Play_clip ();
 			locked6.SetActive(false);
 			level = 6;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 3;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 3;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 7;
 			DisplayTimer.minutes = 7;
@@ -340,14 +340,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 			Play_clip ();
 			locked7.SetActive(false);
 			level = 7;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 8;
 			DisplayTimer.minutes = 8;
@@ -370,14 +370,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 8;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 8;
 			DisplayTimer.minutes = 7;
@@ -397,14 +397,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 9;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 9;
 			DisplayTimer.minutes = 8;
@@ -422,14 +422,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 10;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 10;
 			DisplayTimer.minutes = 8;
@@ -448,14 +448,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 11;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 11;
 			DisplayTimer.minutes = 8;
@@ -474,14 +474,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 12;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 11;
 			DisplayTimer.minutes = 7;
@@ -500,14 +500,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 13;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 12;
 			// Level 13 gives only 3 minutes for 12 enemies, and levels 14 and 15 lower the timer
@@ -528,14 +528,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 14;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 13;
 			DisplayTimer.minutes = 2;
@@ -554,14 +554,14 @@ public class HostageSelectionJungle : MonoBehaviour {
 		{	
 			Play_clip ();
 			level = 15;
-			if (MissionSelectAssult.isbombsDisposal) {
+			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectAssult.isHosatge) {
+			} else if (MissionSelectJungle.isHosatge) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
 				
-				MissionSelectAssult.isLevelMode = true;
+				MissionSelectJungle.isLevelMode = true;
 			}
 			InsantiateAiS.SpawnCount = 15;
 			DisplayTimer.minutes = 1;

@@ -181,7 +181,7 @@ public class LevelModeBuilding : MonoBehaviour
 	{
 		Play_clip ();
 		level = 1;
-		MissionSelectAssult.isLevelMode = true;
+		MissionSelectBuilding.isLevelMode = true;
 		// Static handoff to the game scene. It must be assigned before LoadLevel.
 		InsantiateAiS.SpawnCount = 2;
 		print ("before game play" + InsantiateAiS.SpawnCount);
@@ -199,7 +199,7 @@ public class LevelModeBuilding : MonoBehaviour
 
 			locked2.SetActive (false);
 			level = 2;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 3;
 			DisplayTimer.minutes = 2;
 			level_loading.SetActive (true);
@@ -219,7 +219,7 @@ public class LevelModeBuilding : MonoBehaviour
 
 			locked3.SetActive (false);
 			level = 3;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 4;
 			DisplayTimer.minutes = 3;
 			level_loading.SetActive (true);
@@ -237,7 +237,7 @@ public class LevelModeBuilding : MonoBehaviour
 			Play_clip ();
 			locked4.SetActive (false);
 			level = 4;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 5;
 			DisplayTimer.minutes = 4;
 			level_loading.SetActive (true);
@@ -254,7 +254,7 @@ public class LevelModeBuilding : MonoBehaviour
 			Play_clip ();
 			locked5.SetActive (false);
 			level = 5;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 6;
 			DisplayTimer.minutes = 5;
 			level_loading.SetActive (true);
@@ -271,7 +271,7 @@ public class LevelModeBuilding : MonoBehaviour
 			Play_clip ();
 			locked6.SetActive (false);
 			level = 6;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 7;
 			DisplayTimer.minutes = 5;
 			level_loading.SetActive (true);
@@ -291,7 +291,7 @@ public class LevelModeBuilding : MonoBehaviour
 			Play_clip ();
 			locked7.SetActive (false);
 			level = 7;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 8;
 			DisplayTimer.minutes = 5;
 			level_loading.SetActive (true);
@@ -307,7 +307,7 @@ public class LevelModeBuilding : MonoBehaviour
 			Play_clip ();
 
 			level = 8;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 9;
 			DisplayTimer.minutes = 6;
 			level_loading.SetActive (true);
@@ -324,7 +324,7 @@ public class LevelModeBuilding : MonoBehaviour
 			Play_clip ();
 
 			level = 9;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			// Enemy count stays at 9 and the timer goes back to 5 minutes, matching the jungle
 			// table.
 			InsantiateAiS.SpawnCount = 9;
@@ -343,7 +343,7 @@ public class LevelModeBuilding : MonoBehaviour
 			Play_clip ();
 
 			level = 10;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 10;
 			DisplayTimer.minutes = 8;
 			level_loading.SetActive (true);
@@ -360,7 +360,7 @@ public class LevelModeBuilding : MonoBehaviour
 			Play_clip ();
 
 			level = 11;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 11;
 			DisplayTimer.minutes = 8;
 			level_loading.SetActive (true);
@@ -377,7 +377,7 @@ public class LevelModeBuilding : MonoBehaviour
 			Play_clip ();
 
 			level = 12;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 11;
 			DisplayTimer.minutes = 7;
 			level_loading.SetActive (true);
@@ -394,7 +394,7 @@ public class LevelModeBuilding : MonoBehaviour
 			Play_clip ();
 
 			level = 13;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 12;
 			// Level 13 cuts the timer to 3 minutes while raising enemies to 12.
 			DisplayTimer.minutes = 3;
@@ -412,7 +412,7 @@ public class LevelModeBuilding : MonoBehaviour
 			Play_clip ();
 
 			level = 14;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 13;
 			DisplayTimer.minutes = 2;
 			level_loading.SetActive (true);
@@ -429,7 +429,7 @@ public class LevelModeBuilding : MonoBehaviour
 			Play_clip ();
 
 			level = 15;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectBuilding.isLevelMode = true;
 			// Level 15 sets 15 enemies with a 4 minute limit.
 			InsantiateAiS.SpawnCount = 15;
 			DisplayTimer.minutes = 4;

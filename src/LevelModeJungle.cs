@@ -185,7 +185,7 @@ public class LevelModeJungle : MonoBehaviour
 	{
 		Play_clip ();
 		level = 1;
-		MissionSelectAssult.isLevelMode = true;
+		MissionSelectJungle.isLevelMode = true;
 		// Must be set before LoadLevel so the game scene sees this value when it starts.
 		InsantiateAiS.SpawnCount = 2;
 		print ("before game play" + InsantiateAiS.SpawnCount);
@@ -203,7 +203,7 @@ public class LevelModeJungle : MonoBehaviour
 
 			locked2.SetActive (false);
 			level = 2;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 3;
 			DisplayTimer.minutes = 2;
 			level_loading.SetActive (true);
@@ -223,7 +223,7 @@ public class LevelModeJungle : MonoBehaviour
 
 			locked3.SetActive (false);
 			level = 3;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 4;
 			DisplayTimer.minutes = 3;
 			level_loading.SetActive (true);
@@ -241,7 +241,7 @@ public class LevelModeJungle : MonoBehaviour
 			Play_clip ();
 			locked4.SetActive (false);
 			level = 4;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 5;
 			DisplayTimer.minutes = 4;
 			level_loading.SetActive (true);
@@ -258,7 +258,7 @@ public class LevelModeJungle : MonoBehaviour
 			Play_clip ();
 			locked5.SetActive (false);
 			level = 5;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 6;
 			DisplayTimer.minutes = 5;
 			level_loading.SetActive (true);
@@ -275,7 +275,7 @@ public class LevelModeJungle : MonoBehaviour
 			Play_clip ();
 			locked6.SetActive (false);
 			level = 6;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 7;
 			DisplayTimer.minutes = 5;
 			level_loading.SetActive (true);
@@ -295,7 +295,7 @@ public class LevelModeJungle : MonoBehaviour
 			Play_clip ();
 			locked7.SetActive (false);
 			level = 7;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 8;
 			DisplayTimer.minutes = 5;
 			level_loading.SetActive (true);
@@ -311,7 +311,7 @@ public class LevelModeJungle : MonoBehaviour
 			Play_clip ();
 
 			level = 8;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 9;
 			DisplayTimer.minutes = 6;
 			level_loading.SetActive (true);
@@ -328,7 +328,7 @@ public class LevelModeJungle : MonoBehaviour
 			Play_clip ();
 
 			level = 9;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			// Level 9 uses the same enemy count as level 8. The timer drops from 6 to 5 minutes.
 			InsantiateAiS.SpawnCount = 9;
 			DisplayTimer.minutes = 5;
@@ -346,7 +346,7 @@ public class LevelModeJungle : MonoBehaviour
 			Play_clip ();
 
 			level = 10;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 10;
 			DisplayTimer.minutes = 8;
 			level_loading.SetActive (true);
@@ -363,7 +363,7 @@ public class LevelModeJungle : MonoBehaviour
 			Play_clip ();
 
 			level = 11;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 11;
 			DisplayTimer.minutes = 8;
 			level_loading.SetActive (true);
@@ -380,7 +380,7 @@ public class LevelModeJungle : MonoBehaviour
 			Play_clip ();
 
 			level = 12;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 11;
 			DisplayTimer.minutes = 7;
 			level_loading.SetActive (true);
@@ -397,7 +397,7 @@ public class LevelModeJungle : MonoBehaviour
 			Play_clip ();
 
 			level = 13;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 12;
 			// Timers are not monotonic. Level 13 gets 3 minutes, down from 7, while enemies keep
 			// rising.
@@ -416,7 +416,7 @@ public class LevelModeJungle : MonoBehaviour
 			Play_clip ();
 
 			level = 14;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 13;
 			DisplayTimer.minutes = 2;
 			level_loading.SetActive (true);
@@ -433,7 +433,7 @@ public class LevelModeJungle : MonoBehaviour
 			Play_clip ();
 
 			level = 15;
-			MissionSelectAssult.isLevelMode = true;
+			MissionSelectJungle.isLevelMode = true;
 			InsantiateAiS.SpawnCount = 15;
 			DisplayTimer.minutes = 4;
 			level_loading.SetActive (true);
