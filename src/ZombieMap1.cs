@@ -179,7 +179,7 @@ public class ZombieMap1 : MonoBehaviour {
 		if(isLevel_clicked)
 		{
 			level_loading.SetActive(true);
-			Application.LoadLevel (1);
+			Application.LoadLevel (lv_no);
 		}		
 	}
 	
@@ -198,7 +198,7 @@ public class ZombieMap1 : MonoBehaviour {
 		DisplayTimer.minutes = 2;
 		// The loading overlay is shown before the scene switch is requested.
 		level_loading.SetActive(true);
-		Application.LoadLevel (1);
+		Application.LoadLevel (lv_no);
 	}
 
 	public void L2()
@@ -213,7 +213,7 @@ public class ZombieMap1 : MonoBehaviour {
 			InsantiateAiZombies.SpawnCount = 3;
 			DisplayTimer.minutes = 3;
 			level_loading.SetActive(true);
-			Application.LoadLevel (1);
+			Application.LoadLevel (lv_no);
 		}
 		else{locked2.SetActive(true);
 			isLevel_clicked = false;}
@@ -227,7 +227,7 @@ public class ZombieMap1 : MonoBehaviour {
 			level= 3;
 			InsantiateAiZombies.SpawnCount = 4;
 			DisplayTimer.minutes = 4;
-			level_loading.SetActive(true); Application.LoadLevel (1);
+			level_loading.SetActive(true); Application.LoadLevel (lv_no);
 		}
 		else{locked3.SetActive(true);isLevel_clicked = false;}
 	}
@@ -241,7 +241,7 @@ public class ZombieMap1 : MonoBehaviour {
 			InsantiateAiZombies.SpawnCount = 5;
 			DisplayTimer.minutes = 5;
 			level_loading.SetActive(true);
-			Application.LoadLevel (1);
+			Application.LoadLevel (lv_no);
 		}
 		else{locked4.SetActive(true);isLevel_clicked = false;}
 	}
@@ -254,7 +254,7 @@ public class ZombieMap1 : MonoBehaviour {
 			level= 5;
 			InsantiateAiZombies.SpawnCount = 6;
 			DisplayTimer.minutes = 6;
-			level_loading.SetActive(true);Application.LoadLevel (1);
+			level_loading.SetActive(true);Application.LoadLevel (lv_no);
 		}
 		else{locked5.SetActive(true);isLevel_clicked = false;}
 	}
@@ -267,7 +267,7 @@ public class ZombieMap1 : MonoBehaviour {
 			level= 6;
 			InsantiateAiZombies.SpawnCount = 7;
 			DisplayTimer.minutes = 7;
-			level_loading.SetActive(true);Application.LoadLevel (1);
+			level_loading.SetActive(true);Application.LoadLevel (lv_no);
 		}
 		else{locked6.SetActive(true);isLevel_clicked = false;}
 	}
@@ -280,7 +280,7 @@ public class ZombieMap1 : MonoBehaviour {
 			level= 7;
 			InsantiateAiZombies.SpawnCount = 8;
 			DisplayTimer.minutes = 8;
-			level_loading.SetActive(true);Application.LoadLevel (1);
+			level_loading.SetActive(true);Application.LoadLevel (lv_no);
 		}
 		else{isLevel_clicked = false;}
 	}
@@ -295,7 +295,7 @@ public class ZombieMap1 : MonoBehaviour {
 			// fall to 1 by L15.
 			InsantiateAiZombies.SpawnCount = 8;
 			DisplayTimer.minutes = 7;
-			level_loading.SetActive(true);Application.LoadLevel (1);
+			level_loading.SetActive(true);Application.LoadLevel (lv_no);
 		}
 		else{isLevel_clicked = false;}
 	}
@@ -307,7 +307,7 @@ public class ZombieMap1 : MonoBehaviour {
 			level= 9;
 			InsantiateAiZombies.SpawnCount = 9;
 			DisplayTimer.minutes = 8;
-			level_loading.SetActive(true);Application.LoadLevel (1);
+			level_loading.SetActive(true);Application.LoadLevel (lv_no);
 		}
 		else{isLevel_clicked = false;}
 	}
@@ -319,7 +319,7 @@ public class ZombieMap1 : MonoBehaviour {
 			level= 10;
 			InsantiateAiZombies.SpawnCount = 10;
 			DisplayTimer.minutes = 8;
-			level_loading.SetActive(true);Application.LoadLevel (1);
+			level_loading.SetActive(true);Application.LoadLevel (lv_no);
 		}
 		else{isLevel_clicked = false;}
 	}
@@ -331,7 +331,7 @@ public class ZombieMap1 : MonoBehaviour {
 			level= 11;
 			InsantiateAiZombies.SpawnCount = 11;
 			DisplayTimer.minutes = 8;
-			level_loading.SetActive(true);Application.LoadLevel (1);
+			level_loading.SetActive(true);Application.LoadLevel (lv_no);
 		}
 		else{isLevel_clicked = false;}
 	}
@@ -343,7 +343,7 @@ public class ZombieMap1 : MonoBehaviour {
 			level= 12;
 			InsantiateAiZombies.SpawnCount = 11;
 			DisplayTimer.minutes = 7;
-			level_loading.SetActive(true);Application.LoadLevel (1);
+			level_loading.SetActive(true);Application.LoadLevel (lv_no);
 		}
 		else{isLevel_clicked = false;}
 	}
@@ -355,7 +355,7 @@ public class ZombieMap1 : MonoBehaviour {
 			level= 13;
 			InsantiateAiZombies.SpawnCount = 12;
 			DisplayTimer.minutes = 3;
-			level_loading.SetActive(true);Application.LoadLevel (1);
+			level_loading.SetActive(true);Application.LoadLevel (lv_no);
 		}
 		else{isLevel_clicked = false;}
 	}
@@ -367,7 +367,7 @@ public class ZombieMap1 : MonoBehaviour {
 			level= 14;
 			InsantiateAiZombies.SpawnCount = 13;
 			DisplayTimer.minutes = 2;
-			level_loading.SetActive(true);Application.LoadLevel (1);
+			level_loading.SetActive(true);Application.LoadLevel (lv_no);
 		}
 		else{isLevel_clicked = false;}
 	}
@@ -379,7 +379,7 @@ public class ZombieMap1 : MonoBehaviour {
 			level= 15;
 			InsantiateAiZombies.SpawnCount = 15;
 			DisplayTimer.minutes = 1;
-			level_loading.SetActive(true);Application.LoadLevel (1);
+			level_loading.SetActive(true);Application.LoadLevel (lv_no);
 		}
 		else{isLevel_clicked = false;}
 	}

@@ -111,6 +111,12 @@ public class OwnJobTests : SceneTest
         Assert.Equal(8, InsantiateAiZombies.SpawnCount);
         Assert.Equal(7f, DisplayTimer.minutes);
         Assert.True(MissionSelectAssult.iszombies && !MissionSelectAssult.isLevelMode);
+
+        ZombieMap1 dust = EngineHost.Load<ZombieMap1>();
+        dust.lv_no = 5;
+        dust.L1();
+        Assert.Equal(5, Application.loadedLevel);
+        Assert.Equal(2, InsantiateAiZombies.SpawnCount);
     }
 
     [Fact]
