@@ -170,6 +170,14 @@ public class HostageSelection : MonoBehaviour {
 		{
 			locked14.SetActive(true);
 		}
+		if (PlayerPrefs.GetInt("level2") >= 15)
+		{
+			locked15.SetActive(false);
+		}
+		else
+		{
+			locked15.SetActive(true);
+		}
 	
 
 

@@ -168,6 +168,14 @@ public class HostageSelectionAssult : MonoBehaviour {
 		{
 			locked14.SetActive(true);
 		}
+		if (PlayerPrefs.GetInt("HostageAssult") >= 15)
+		{
+			locked15.SetActive(false);
+		}
+		else
+		{
+			locked15.SetActive(true);
+		}
 
 
 

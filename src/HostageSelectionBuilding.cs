@@ -109,6 +109,11 @@ public class HostageSelectionBuilding : MonoBehaviour {
 		} else {
 			locked14.SetActive (true);
 		}
+		if (PlayerPrefs.GetInt ("HostageBuilding") >= 15) {
+			locked15.SetActive (false);
+		} else {
+			locked15.SetActive (true);
+		}
 		
 	}
 

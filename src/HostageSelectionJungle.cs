@@ -107,6 +107,11 @@ public class HostageSelectionJungle : MonoBehaviour {
 		} else {
 			locked14.SetActive (true);
 		}
+		if (PlayerPrefs.GetInt ("HostageJungle") >= 15) {
+			locked15.SetActive (false);
+		} else {
+			locked15.SetActive (true);
+		}
 		
 	}
 

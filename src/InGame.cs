@@ -548,7 +548,7 @@ public class InGame : MonoBehaviour
         killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
         head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
         body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
-        overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+        overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
         Dialog_Cleared.SetActive(true);
         Time.timeScale = 0f;
         TacticalAI.HealthScript.death_counter = 0;
@@ -1135,7 +1135,7 @@ public class InGame : MonoBehaviour
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
 
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
 
                 // The bomb counter is reset right after the win is seen, so the win condition is
@@ -1173,7 +1173,7 @@ public class InGame : MonoBehaviour
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
 
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
 
                 NewRescueHostage.hostage_counter = 0;
@@ -1206,7 +1206,7 @@ public class InGame : MonoBehaviour
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
 
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 if (!admobsss)
                 {
@@ -1236,7 +1236,7 @@ public class InGame : MonoBehaviour
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
 
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 if (!admobsss)
                 {

@@ -633,9 +633,7 @@ public class InGameBank : MonoBehaviour
         killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
         head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
         body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
-        // The timing line goes to the same overall_timing label the game-over dialog uses. No
-        // separate cleared-dialog timing field is written.
-        overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+        overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
         Dialog_Cleared.SetActive(true);
         Time.timeScale = 0;
         // The kill counter is reset after its value has been written into the dialog text.
@@ -1316,7 +1314,7 @@ public class InGameBank : MonoBehaviour
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 // The bomb counter is zeroed as soon as the level clears, so the clear block runs
                 // once. After that the "x/y" HUD shows 0 until the next level.
@@ -1354,7 +1352,7 @@ public class InGameBank : MonoBehaviour
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 NewRescueHostage.hostage_counter = 0;
                 if (admobsss == false)
@@ -1388,7 +1386,7 @@ public class InGameBank : MonoBehaviour
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 
                 if (admobsss == false)
@@ -1418,7 +1416,7 @@ public class InGameBank : MonoBehaviour
                killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
                head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
                body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
-               overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+               overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                  Dialog_Cleared.SetActive(true);
 
                 if (admobsss == false)

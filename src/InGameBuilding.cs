@@ -488,7 +488,7 @@ public class InGameBuilding : MonoBehaviour
         killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
         head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
         body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
-        overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+        overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
         Dialog_Cleared.SetActive(true);
         Time.timeScale = 0;
         TacticalAI.HealthScript.death_counter = 0;
@@ -975,7 +975,7 @@ public class InGameBuilding : MonoBehaviour
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 // Resetting the bomb counter makes the check false on later frames, so the dialog
                 // is not re-triggered. Time is frozen until Next_Bomb runs.
@@ -1011,7 +1011,7 @@ public class InGameBuilding : MonoBehaviour
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 // Clearing the rescue count stops the check from matching again on the next frame.
                 NewRescueHostage.hostage_counter = 0;
@@ -1044,7 +1044,7 @@ public class InGameBuilding : MonoBehaviour
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 if (admobsss == false)
                 {
@@ -1072,7 +1072,7 @@ public class InGameBuilding : MonoBehaviour
                 killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
-                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
+                overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 if (admobsss == false)
                 {
