@@ -170,7 +170,7 @@ public class InGame : MonoBehaviour
             DisplayTimer.another_timing = DisplayTimer.minutes = 6.0f;
         }
         // Level 9 has no tier of its own at this point; it falls through to the level 8 values
-        // until the ">= 9" check at the end overrides it.
+        // until the "== 9" check at the end overrides it.
         if (  managerSelection.level >= 10)
         {
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
@@ -201,10 +201,9 @@ public class InGame : MonoBehaviour
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
-        // This check runs last on purpose: any level of 9 or more ends with 9 enemies and 5
-        // minutes, overriding the 10–15 tiers above. Moving it back between the 8 and 10 checks
-        // would change every level from 10 up.
-        if ( managerSelection.level >= 9)
+        // This check runs last so that level 9 alone ends with 9 enemies and 5 minutes, after the
+        // ">= 8" tier has set it.
+        if ( managerSelection.level == 9)
         {
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
@@ -295,8 +294,8 @@ public class InGame : MonoBehaviour
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
-        // This comes last, so every zombie level from 9 up ends at 9 zombies and 5 minutes.
-        if (ZombieMap1.level >= 9)
+        // This comes last, so zombie level 9 ends at 9 zombies and 5 minutes.
+        if (ZombieMap1.level == 9)
         {
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
@@ -312,9 +311,7 @@ public class InGame : MonoBehaviour
         DisplayTimer.isGameOver = false;
      
         FPSPlayer.curr_health = 100.0f;
-        // bomb_Counter is reset here even in hostage mode. The hostage counter itself is reset
-        // only when the level is cleared in Update.
-        NewBombTrigger.bomb_Counter = 0;
+        NewRescueHostage.hostage_counter = 0;
         TacticalAI.HealthScript.death_counter = 0;
 
         // Hostage mode sets two targets per tier: hostages to rescue and enemies to kill. Both
@@ -397,9 +394,9 @@ public class InGame : MonoBehaviour
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
-        // This is the last override, so levels 9 and up end at 5 hostages, 9 enemies and 5
-        // minutes. The 12-hostage tier for level 15 never survives it.
-        if ( HostageSelection.level >= 9)
+        // This is the last override, so level 9 ends at 5 hostages, 9 enemies and 5
+        // minutes.
+        if ( HostageSelection.level == 9)
         {
             HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 5;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
@@ -499,9 +496,9 @@ public class InGame : MonoBehaviour
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
-        // Like the other tables, this final check pins every level from 9 up to 5 bombs, 9 enemies
+        // Like the other tables, this final check pins level 9 to 5 bombs, 9 enemies
         // and 5 minutes.
-        if ( BombSelection.level >= 9)
+        if ( BombSelection.level == 9)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 5;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
@@ -652,7 +649,7 @@ public class InGame : MonoBehaviour
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
-        if (managerSelection.level >= 9)
+        if (managerSelection.level == 9)
         {
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
@@ -759,7 +756,7 @@ public class InGame : MonoBehaviour
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 4.0f;
         }
-        if (ZombieMap1.level >= 9)
+        if (ZombieMap1.level == 9)
         {
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 5.0f;
@@ -873,7 +870,7 @@ public class InGame : MonoBehaviour
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 4.0f;
         }
-        if (HostageSelection.level >= 9)
+        if (HostageSelection.level == 9)
         {
             HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 5;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
@@ -994,7 +991,7 @@ public class InGame : MonoBehaviour
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
-        if (BombSelection.level >= 9)
+        if (BombSelection.level == 9)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 5;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
@@ -1165,8 +1162,6 @@ public class InGame : MonoBehaviour
             both_image_bomb_hostage.GetComponent<Image>().sprite = hostage_image;
             hosatgaeins.enabled = true;
             bombsinstiate.enabled = false;
-            // This test has no timeScale change, unlike the bomb branch, so hostage play keeps
-            // running behind the cleared dialog.
             if (InsantiateAiS.total_bombs == TacticalAI.HealthScript.death_counter && HostageInsantiate.total_bombs == NewRescueHostage.hostage_counter)
             {
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
@@ -1177,6 +1172,7 @@ public class InGame : MonoBehaviour
                 Dialog_Cleared.SetActive(true);
 
                 NewRescueHostage.hostage_counter = 0;
+                Time.timeScale = 0f;
                 if (!admobsss)
                 {
                     AdsManager.Instance.LevelCompleteee();
@@ -1208,6 +1204,7 @@ public class InGame : MonoBehaviour
 
                 overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
+                Time.timeScale = 0f;
                 if (!admobsss)
                 {
                     AdsManager.Instance.LevelCompleteee();
@@ -1238,6 +1235,7 @@ public class InGame : MonoBehaviour
 
                 overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
+                Time.timeScale = 0f;
                 if (!admobsss)
                 {
                     AdsManager.Instance.LevelCompleteee();
@@ -1246,10 +1244,9 @@ public class InGame : MonoBehaviour
             }
         }
 
-        // "&&" binds tighter than "||", so the banner shows when either kill counter is 0 while
-        // isWavesBool is false. The flag keeps it from firing again until the wave 2 check clears
-        // it.
-        if (CharacterDamage.death_counter == 0 && isWavesBool == false || TacticalAI.HealthScript.death_counter == 0 && isWavesBool == false)
+        // The banner shows when both kill counters are 0 while isWavesBool is false. The flag keeps
+        // it from firing again until the wave 2 check clears it.
+        if (CharacterDamage.death_counter == 0 && isWavesBool == false && TacticalAI.HealthScript.death_counter == 0 && isWavesBool == false)
         {
             wave_text.gameObject.SetActive(true);
             wave_text.text = "WAVE 1";

@@ -285,7 +285,7 @@ public class InGameAssult : MonoBehaviour {
     public void Restrat_Rescue() {
         DisplayTimer.isGameOver = false;
         FPSPlayer.curr_health = 100f;
-        NewBombTrigger.bomb_Counter = 0;
+        NewRescueHostage.hostage_counter = 0;
         HealthScript.death_counter = 0;
 
 
@@ -1008,6 +1008,7 @@ public class InGameAssult : MonoBehaviour {
                 Dialog_Cleared.SetActive(true);
                 NewRescueHostage.hostage_counter = 0;
 
+                Time.timeScale = 0f;
                 if (!admobsss) {
                     AdsManager.Instance.LevelCompleteee();
                     admobsss = true;
@@ -1034,6 +1035,7 @@ public class InGameAssult : MonoBehaviour {
                 overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
 
+                Time.timeScale = 0f;
                 if (!admobsss) {
                     AdsManager.Instance.LevelCompleteee();
                     admobsss = true;
@@ -1059,6 +1061,7 @@ public class InGameAssult : MonoBehaviour {
                 overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
 
+                Time.timeScale = 0f;
                 if (!admobsss) {
                     AdsManager.Instance.LevelCompleteee();
                     admobsss = true;
@@ -1066,10 +1069,10 @@ public class InGameAssult : MonoBehaviour {
             }
         }
 
-        // The first branch shows "WAVE 1" while a kill counter is 0, then sets isWavesBool so it
+        // The first branch shows "WAVE 1" while both kill counters are 0, then sets isWavesBool so it
         // does not retrigger each frame. The branch at 994 shows "WAVE 2" at 4 kills and clears
         // the flag again.
-        if ((CharacterDamage.death_counter == 0 && !isWavesBool) || (HealthScript.death_counter == 0 && !isWavesBool)) {
+        if ((CharacterDamage.death_counter == 0 && !isWavesBool) && (HealthScript.death_counter == 0 && !isWavesBool)) {
             wave_text.gameObject.SetActive(true);
             wave_text.text = "WAVE 1";
             wave_text.gameObject.GetComponent<Animator>().SetTrigger("waves");

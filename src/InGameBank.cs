@@ -139,8 +139,8 @@ public class InGameBank : MonoBehaviour
 
 
         // Level table for level mode. The blocks are not exclusive: every block whose threshold is
-        // met runs in order, and the last match wins. The level 9 block is checked last, so any
-        // level of 9 or more ends with 9 enemies and 5 minutes. Level 8 gives 9 enemies and 6
+        // met runs in order, and the last match wins. The level 9 block is checked last, so
+        // level 9 ends with 9 enemies and 5 minutes. Level 8 gives 9 enemies and 6
         // minutes. Level 1 or below matches nothing and keeps the previous values.
         if (LevelModeJungle.level >= 2)
         {
@@ -226,9 +226,8 @@ public class InGameBank : MonoBehaviour
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
-        // Being last, this block overrides the results of every earlier block for levels 9 and up.
-        // Moving it changes the values for levels 10 to 15.
-        if (LevelModeJungle.level >= 9)
+        // Being last, this block overrides the results of every earlier block for level 9.
+        if (LevelModeJungle.level == 9)
         {
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
@@ -250,7 +249,7 @@ public class InGameBank : MonoBehaviour
         CharacterDamage.death_counter = 0;
 
 
-        // Same cascade as level mode, applied to the zombie spawner. Levels of 9 or more end at 9
+        // Same cascade as level mode, applied to the zombie spawner. Level 9 ends at 9
         // zombies and 5 minutes because the level 9 block runs last.
         if (ZombieSelectionJungle.level >= 2)
         {
@@ -332,7 +331,7 @@ public class InGameBank : MonoBehaviour
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
-        if (ZombieSelectionJungle.level >= 9)
+        if (ZombieSelectionJungle.level == 9)
         {
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
@@ -350,12 +349,10 @@ public class InGameBank : MonoBehaviour
         DisplayTimer.isGameOver = false;
         FPSPlayer.curr_health = 100;
 
-        // Restart zeroes the bomb counter and the kill counter, but not
-        // NewRescueHostage.hostage_counter.
-        NewBombTrigger.bomb_Counter = 0;
+        NewRescueHostage.hostage_counter = 0;
         TacticalAI.HealthScript.death_counter = 0;
         // Hostage table. Each matching block sets the hostages, the AI enemy count and the timer.
-        // For levels 9 and up the final block gives 5 hostages, 9 enemies and 5 minutes. Example:
+        // For level 9 the final block gives 5 hostages, 9 enemies and 5 minutes. Example:
         // level 8 gives 4 hostages, 9 enemies and 6 minutes.
         if (HostageSelectionJungle.level >= 2)
         {
@@ -450,7 +447,7 @@ public class InGameBank : MonoBehaviour
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
-        if (HostageSelectionJungle.level >= 9)
+        if (HostageSelectionJungle.level == 9)
         {
             HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
@@ -473,7 +470,7 @@ public class InGameBank : MonoBehaviour
         NewBombTrigger.bomb_Counter = 0;
         TacticalAI.HealthScript.death_counter = 0;
         // Bomb table, mirroring the hostage table: bombs, AI enemies and minutes per level. The
-        // final level 9 block sets 5 bombs, 9 enemies and 5 minutes for every level from 9 up.
+        // final level 9 block sets 5 bombs, 9 enemies and 5 minutes for level 9.
         if (BombSelectionJungle.level >= 2)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
@@ -567,7 +564,7 @@ public class InGameBank : MonoBehaviour
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
-        if (BombSelectionJungle.level >= 9)
+        if (BombSelectionJungle.level == 9)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
@@ -758,7 +755,7 @@ public class InGameBank : MonoBehaviour
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
-        if (LevelModeJungle.level >= 9)
+        if (LevelModeJungle.level == 9)
         {
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
@@ -880,7 +877,7 @@ public class InGameBank : MonoBehaviour
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
-        if (ZombieSelectionJungle.level >= 9)
+        if (ZombieSelectionJungle.level == 9)
         {
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
@@ -1015,7 +1012,7 @@ public class InGameBank : MonoBehaviour
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
-        if (HostageSelectionJungle.level >= 9)
+        if (HostageSelectionJungle.level == 9)
         {
             HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
@@ -1155,7 +1152,7 @@ public class InGameBank : MonoBehaviour
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
-        if (BombSelectionJungle.level >= 9)
+        if (BombSelectionJungle.level == 9)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
@@ -1321,8 +1318,8 @@ public class InGameBank : MonoBehaviour
                 // The bomb counter is zeroed as soon as the level clears, so the clear block runs
                 // once. After that the "x/y" HUD shows 0 until the next level.
                 NewBombTrigger.bomb_Counter = 0;
-                // Of the four clear blocks, only the bomb block stops time itself. The other modes
-                // show the cleared dialog while time keeps running.
+                // Like the other clear blocks, this stops time, so the clock cannot run out behind
+                // the cleared dialog.
                 Time.timeScale = 0;
                 // Clearing admobsss lets the completion ad fire once per scene load. Next and
                 // restart methods never reset it, so later clears in the same scene show no ad.
@@ -1357,6 +1354,7 @@ public class InGameBank : MonoBehaviour
                 overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 NewRescueHostage.hostage_counter = 0;
+                Time.timeScale = 0;
                 if (admobsss == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
@@ -1391,6 +1389,7 @@ public class InGameBank : MonoBehaviour
                 overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 
+                Time.timeScale = 0;
                 if (admobsss == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
@@ -1421,6 +1420,7 @@ public class InGameBank : MonoBehaviour
                overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
                  Dialog_Cleared.SetActive(true);
 
+                Time.timeScale = 0;
                 if (admobsss == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
@@ -1433,9 +1433,9 @@ public class InGameBank : MonoBehaviour
 
 
 
-        // The WAVE 1 banner fires when either death counter is 0 and the flag is false. The flag
+        // The WAVE 1 banner fires when both death counters are 0 and the flag is false. The flag
         // then goes true, so the banner plays once until the flag is cleared again.
-        if ((CharacterDamage.death_counter == 0 && isWavesBool == false) || (TacticalAI.HealthScript.death_counter == 0 && isWavesBool == false))
+        if ((CharacterDamage.death_counter == 0 && isWavesBool == false) && (TacticalAI.HealthScript.death_counter == 0 && isWavesBool == false))
         {
             wave_text.gameObject.SetActive(true);
             wave_text.text = "WAVE 1";

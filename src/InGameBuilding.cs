@@ -205,10 +205,9 @@ public class InGameBuilding : MonoBehaviour
         { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
 
-        // This block runs after the 10–15 blocks, so every level from 9 up ends with 9 enemies and
-        // a 5 minute limit. For example, level 12 passes through the 11-enemy, 7-minute block and
-        // is then set to 9 and 5.
-        if (LevelModeBuilding.level >= 9)
+        // This block runs after the 10–15 blocks, so level 9 ends with 9 enemies and a 5 minute
+        // limit. For example, level 12 keeps the 11-enemy, 7-minute block.
+        if (LevelModeBuilding.level == 9)
         {
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
@@ -269,9 +268,9 @@ public class InGameBuilding : MonoBehaviour
         { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
 
-        // As in the other tables, this runs last, so zombie levels 9 and up always get 9 spawns
+        // As in the other tables, this runs last, so zombie level 9 gets 9 spawns
         // and 5 minutes.
-        if (ZombieSelectionBuilding.level >= 9)
+        if (ZombieSelectionBuilding.level == 9)
         {
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
@@ -282,14 +281,14 @@ public class InGameBuilding : MonoBehaviour
 
 
     /// <summary>
-    /// Hostage restart. It clears the bomb counter and enemy kills, then sets both the hostage
+    /// Hostage restart. It clears the hostage counter and enemy kills, then sets both the hostage
     /// count and the enemy count from the level.
     /// </summary>
     public void Restrat_Rescue()
     {
         DisplayTimer.isGameOver = false;
         FPSPlayer.curr_health = 100;
-        NewBombTrigger.bomb_Counter = 0;
+        NewRescueHostage.hostage_counter = 0;
         TacticalAI.HealthScript.death_counter = 0;
         if (HostageSelectionBuilding.level >= 2)
         {
@@ -351,14 +350,13 @@ public class InGameBuilding : MonoBehaviour
         }
         if (HostageSelectionBuilding.level >= 15)
         {
-            // At 15 the hostage count jumps to 12, but the level-9 block below replaces it with 5
-            // for every level of 9 and above.
+            // At 15 the hostage count jumps to 12.
             HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 12;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
         }
-        // Runs last. Hostage levels 9 and up end with 5 hostages, 9 enemies and 5 minutes.
-        if (HostageSelectionBuilding.level >= 9)
+        // Runs last. Hostage level 9 ends with 5 hostages, 9 enemies and 5 minutes.
+        if (HostageSelectionBuilding.level == 9)
         {
             HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
@@ -433,8 +431,8 @@ public class InGameBuilding : MonoBehaviour
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
 
-        // Runs last. Bomb levels 9 and up end with 5 bombs, 9 enemies and 5 minutes.
-        if (BombSelectionBuilding.level >= 9)
+        // Runs last. Bomb level 9 ends with 5 bombs, 9 enemies and 5 minutes.
+        if (BombSelectionBuilding.level == 9)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
@@ -562,7 +560,7 @@ public class InGameBuilding : MonoBehaviour
         { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
 
-        if (LevelModeBuilding.level >= 9)
+        if (LevelModeBuilding.level == 9)
           {
              InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
@@ -643,7 +641,7 @@ public class InGameBuilding : MonoBehaviour
         { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
 
-        if (ZombieSelectionBuilding.level >= 9)
+        if (ZombieSelectionBuilding.level == 9)
         {
              InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
@@ -740,7 +738,7 @@ public class InGameBuilding : MonoBehaviour
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
 
 
-        if (HostageSelectionBuilding.level >= 9)
+        if (HostageSelectionBuilding.level == 9)
           {
             HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
@@ -839,7 +837,7 @@ public class InGameBuilding : MonoBehaviour
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;}
 
-        if (BombSelectionBuilding.level >= 9)
+        if (BombSelectionBuilding.level == 9)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
@@ -1005,7 +1003,7 @@ public class InGameBuilding : MonoBehaviour
             hosatgaeins.enabled = true;
             bombsinstiate.enabled = false;
             // A hostage level clears when the kill target and the rescue count are both met. Time
-            // is not frozen on this path, unlike the bomb path.
+            // is frozen, as on the bomb path.
             if (InsantiateAiS.total_bombs == TacticalAI.HealthScript.death_counter && HostageInsantiate.total_bombs == NewRescueHostage.hostage_counter)
             {
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
@@ -1017,6 +1015,7 @@ public class InGameBuilding : MonoBehaviour
                 NewRescueHostage.hostage_counter = 0;
                
 
+                Time.timeScale = 0;
                 if (admobsss == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
@@ -1046,6 +1045,7 @@ public class InGameBuilding : MonoBehaviour
                 body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
                 overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
+                Time.timeScale = 0;
                 if (admobsss == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
@@ -1074,6 +1074,7 @@ public class InGameBuilding : MonoBehaviour
                 body_shots2.text = "Body Shots:" + TacticalAI.HealthScript.Body_shots_counter;
                 overall_timing.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
+                Time.timeScale = 0;
                 if (admobsss == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
@@ -1082,10 +1083,9 @@ public class InGameBuilding : MonoBehaviour
             }
         }
 
-        // WAVE 1 shows once the flag is false and either kill counter is zero. Setting the flag
-        // stops it from firing again every frame. The "||" binds looser than "&&", so this reads
-        // as (zombie kills 0 and flag false) or (enemy kills 0 and flag false).
-        if ((CharacterDamage.death_counter == 0) && isWavesBool == false || (TacticalAI.HealthScript.death_counter == 0) && isWavesBool == false)
+        // WAVE 1 shows once the flag is false and both kill counters are zero. Setting the flag
+        // stops it from firing again every frame.
+        if ((CharacterDamage.death_counter == 0) && isWavesBool == false && (TacticalAI.HealthScript.death_counter == 0) && isWavesBool == false)
         {
             wave_text.gameObject.SetActive(true);
             wave_text.text = "WAVE 1";
