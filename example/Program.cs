@@ -84,7 +84,7 @@ static class Program
         for (int i = 0; i < n; i++)
         {
             EngineHost.Frame();
-            Input.SetKey(KeyCode.Escape, false);
+            foreach (KeyCode k in Enum.GetValues(typeof(KeyCode))) Input.SetKey(k, false);
             Report();
         }
     }

@@ -123,11 +123,12 @@ namespace UnityEngine
                 if (!c.done && routines.Contains(c) && c.readyFrame <= Time.frameCount && c.wakeAt <= Time.time
                     && (c.waitingOn == null || c.waitingOn.done)) Step(c);
             Each(Live(), "LateUpdate");
+            all = Live();
             foreach (Camera cam in objects.ToArray().Where(go => go.activeInHierarchy).SelectMany(go => go.components.OfType<Camera>()).ToArray())
             {
                 if (!cam.enabled) continue;
                 Camera.current = cam;
-                Each(Live(), "OnWillRenderObject");
+                Each(all, "OnWillRenderObject");
             }
             Camera.current = null;
             foreach (var d in destroyAt.ToArray())
