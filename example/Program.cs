@@ -2,6 +2,7 @@
 // line (from the file named on the command line, or standard input), builds scenes with the
 // engine stand-in's scene-loading call, runs frames, and prints what the player would see.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -39,7 +40,11 @@ static class Program
     {
         switch (w[0])
         {
-            case "add": EngineHost.Load(TypeNamed(w[1])); break;
+            case "add":
+                Component added = w.Length > 2 ? At(string.Join(" ", w.Skip(2))).GetComponent(TypeNamed(w[1])) : EngineHost.Load(TypeNamed(w[1]));
+                // The first-person kit's rig: the camera's player object carries the player.
+                if (added is CameraControl) Player().GetComponent<FPSPlayer>();
+                break;
             case "set": Set(w[1], string.Join(" ", w.Skip(2))); break;
             case "pref":
                 int i;
@@ -49,9 +54,21 @@ static class Program
             case "press":
                 int dot = w[1].LastIndexOf('.');
                 Component target = Scene(w[1].Substring(0, dot));
-                MethodInfo m = target.GetType().GetMethod(w[1].Substring(dot + 1), Type.EmptyTypes);
-                if (m == null) throw new ArgumentException("no method " + w[1]);
-                m.Invoke(target, null);
+                MethodInfo m = target.GetType().GetMethods().FirstOrDefault(x => x.Name == w[1].Substring(dot + 1)
+                    && x.GetParameters().Sum(p => Words(p.ParameterType)) == w.Length - 2);
+                if (m == null) throw new ArgumentException("no method " + w[1] + " of " + (w.Length - 2) + " values");
+                int next = 2;
+                object result = m.Invoke(target, m.GetParameters().Select(p =>
+                {
+                    int n = Words(p.ParameterType);
+                    next += n;
+                    return Parse(string.Join(" ", w.Skip(next - n).Take(n)), p.ParameterType);
+                }).ToArray());
+                if (m.ReturnType != typeof(void)) Console.WriteLine(w[1] + " = " + Format(result));
+                break;
+            case "click":
+                Input.mousePosition = new Vector3(float.Parse(w[2], inv), float.Parse(w[3], inv), 0f);
+                Scene(w[1]).gameObject.SendMessage("OnMouseDown");
                 break;
             case "key": Input.SetKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1]), true); break;
             case "frames": Frames(int.Parse(w[1], inv)); break;
@@ -71,9 +88,8 @@ static class Program
                     if (w.Length == 1 || w.Skip(1).Contains(go.name)) Show(go);
                 break;
             case "get":
-                object owner; MemberInfo member;
-                Resolve(w[1], out owner, out member);
-                Console.WriteLine(w[1] + " = " + Format(Value(member, owner)));
+                var last = Resolve(w[1]).Last();
+                Console.WriteLine(w[1] + " = " + Format(Value(last.Value, last.Key)));
                 break;
             default: throw new ArgumentException("unknown command " + w[0]);
         }
@@ -131,21 +147,38 @@ static class Program
         return EngineHost.Objects.FirstOrDefault(o => o.name == name) ?? EngineHost.SceneObject(name);
     }
 
-    // TYPE.FIELD[.MEMBER...]: a field of the scene's TYPE, or a static field.
-    static void Resolve(string path, out object owner, out MemberInfo member)
+    // The object at a hierarchy path ("A/B/C"), made with its parents as needed.
+    static GameObject At(string path)
+    {
+        GameObject go = null;
+        foreach (string name in path.Split('/'))
+        {
+            Transform parent = go ? go.transform : null;
+            GameObject found = EngineHost.Objects.FirstOrDefault(o => o.name == name && o.transform.parent == parent);
+            if (!found) { found = EngineHost.SceneObject(name); found.transform.parent = parent; }
+            go = found;
+        }
+        return go;
+    }
+
+    // TYPE.FIELD[.MEMBER...]: a field of the scene's TYPE, or a static field or property. Gives each
+    // owner along the path with its member, the last one's member being the one named.
+    static List<KeyValuePair<object, MemberInfo>> Resolve(string path)
     {
         string[] parts = path.Split('.');
         int k = parts.Length - 1;
         Type type = null;
         while (k > 0 && type == null) { type = game.GetTypes().FirstOrDefault(x => x.FullName == string.Join(".", parts.Take(k))); if (type == null) k--; }
         if (type == null) { type = TypeNamed(parts[0]); k = 1; }
-        member = Member(type, parts[k]);
-        owner = member is FieldInfo && ((FieldInfo)member).IsStatic ? null : (object)Scene(type.FullName);
+        MemberInfo member = Member(type, parts[k]);
+        bool isStatic = member is FieldInfo ? ((FieldInfo)member).IsStatic : ((PropertyInfo)member).GetGetMethod(true).IsStatic;
+        var chain = new List<KeyValuePair<object, MemberInfo>> { new KeyValuePair<object, MemberInfo>(isStatic ? null : Scene(type.FullName), member) };
         for (k++; k < parts.Length; k++)
         {
-            owner = Value(member, owner);
-            member = Member(owner.GetType(), parts[k]);
+            object owner = Value(chain.Last().Value, chain.Last().Key);
+            chain.Add(new KeyValuePair<object, MemberInfo>(owner, Member(owner.GetType(), parts[k])));
         }
+        return chain;
     }
 
     static MemberInfo Member(Type type, string name)
@@ -160,14 +193,38 @@ static class Program
         return m is FieldInfo ? ((FieldInfo)m).GetValue(owner) : ((PropertyInfo)m).GetValue(owner);
     }
 
+    // Sets the value; a struct changed on the way is written back up the path.
     static void Set(string path, string text)
     {
-        object owner; MemberInfo member;
-        Resolve(path, out owner, out member);
-        Type t = member is FieldInfo ? ((FieldInfo)member).FieldType : ((PropertyInfo)member).PropertyType;
-        object value = t == typeof(string) ? text : Convert.ChangeType(text, t, inv);
-        if (member is FieldInfo) ((FieldInfo)member).SetValue(owner, value);
-        else ((PropertyInfo)member).SetValue(owner, value);
+        var chain = Resolve(path);
+        MemberInfo member = chain.Last().Value;
+        object value = Parse(text, member is FieldInfo ? ((FieldInfo)member).FieldType : ((PropertyInfo)member).PropertyType);
+        for (int k = chain.Count - 1; k >= 0; k--)
+        {
+            object owner = chain[k].Key;
+            if (chain[k].Value is FieldInfo) ((FieldInfo)chain[k].Value).SetValue(owner, value);
+            else ((PropertyInfo)chain[k].Value).SetValue(owner, value);
+            if (owner == null || !owner.GetType().IsValueType) break;
+            value = owner;
+        }
+    }
+
+    // The words a value of type t is written in: a struct's numbers in field order, else one.
+    static int Words(Type t)
+    {
+        return t.IsValueType && !t.IsPrimitive && !t.IsEnum ? t.GetFields(BindingFlags.Public | BindingFlags.Instance).Length : 1;
+    }
+
+    static object Parse(string text, Type t)
+    {
+        if (t == typeof(string)) return text;
+        if (!t.IsValueType || t.IsPrimitive || t.IsEnum) return Convert.ChangeType(text, t, inv);
+        FieldInfo[] fields = t.GetFields(BindingFlags.Public | BindingFlags.Instance);
+        string[] numbers = text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+        if (numbers.Length != fields.Length) throw new ArgumentException("a " + t.Name + " is written as " + fields.Length + " numbers");
+        object value = Activator.CreateInstance(t);
+        for (int i = 0; i < fields.Length; i++) fields[i].SetValue(value, Parse(numbers[i], fields[i].FieldType));
+        return value;
     }
 
     static string Format(object v)

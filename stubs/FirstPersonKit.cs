@@ -4,7 +4,8 @@
 // that a pickup frees. Written from its callers only; nothing is drawn, simulated or played aloud.
 using UnityEngine;
 
-// The player. Its health is one static, which the missions set back to 100 and read.
+// The player. Its health is one static, which the missions set back to 100 and read; a scene's
+// player starts at full health.
 [RequireComponent(typeof(FPSRigidBodyWalker))]
 public class FPSPlayer : MonoBehaviour
 {
@@ -15,7 +16,11 @@ public class FPSPlayer : MonoBehaviour
     // The same health as curr_health.
     public float hitPoints { get { return curr_health; } set { curr_health = value; } }
 
-    void Awake() { FPSWalkerComponent = GetComponent<FPSRigidBodyWalker>(); }
+    void Awake()
+    {
+        FPSWalkerComponent = GetComponent<FPSRigidBodyWalker>();
+        curr_health = maximumHitPoints;
+    }
 }
 
 // The player's walker; its capsule is the player's collider.

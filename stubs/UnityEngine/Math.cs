@@ -45,6 +45,8 @@ namespace UnityEngine
 
         public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
 
+        public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
+
         static Quaternion Axis(Vector3 axis, float degrees)
         {
             double half = degrees * Math.PI / 360.0;
