@@ -127,8 +127,12 @@ public class InGame : MonoBehaviour
         
 
         // Tiers are cumulative: each later ">=" check overwrites the earlier ones, so the last
-        // matching block wins. Level 1 matches none, which leaves the spawn count and timer at
-        // whatever they held before.
+        // matching block wins. Level 1 has its own "== 1" block with the level list's L1 values.
+        if ( managerSelection.level == 1)
+        {
+            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
+        }
         if ( managerSelection.level >= 2)
         {
             // total_bombs and SpawnCount are set together so that the kill target shown and
@@ -226,6 +230,11 @@ public class InGame : MonoBehaviour
 
         // This uses the same cumulative tier table as level mode but reads ZombieMap1.level and
         // writes the zombie spawner's counts.
+        if (ZombieMap1.level == 1)
+        {
+            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
+        }
         if (ZombieMap1.level >= 2)
         {
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
@@ -316,6 +325,12 @@ public class InGame : MonoBehaviour
 
         // Hostage mode sets two targets per tier: hostages to rescue and enemies to kill. Both
         // must be reached before Update shows the cleared dialog.
+        if ( HostageSelection.level == 1)
+        {
+            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
+        }
         if ( HostageSelection.level >= 2)
         {
             HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 1;
@@ -418,6 +433,12 @@ public class InGame : MonoBehaviour
 
         // Bomb defusal uses the same tiers as hostage mode, with the bomb spawner in place of the
         // hostage spawner.
+        if ( BombSelection.level == 1)
+        {
+            bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
+        }
         if ( BombSelection.level >= 2)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 1;

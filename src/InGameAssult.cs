@@ -132,8 +132,7 @@ public class InGameAssult : MonoBehaviour {
     /// <summary>
     /// Mission table for level mode, shared with Next_LevelMode. The checks run in rising order and
     /// each later match overwrites the earlier one, so the highest threshold reached wins. Level 12
-    /// gives 11 enemies and 7 minutes. Level 1 matches nothing and keeps whatever values are
-    /// already set.
+    /// gives 11 enemies and 7 minutes. Level 1 has its own block: 2 enemies and 2 minutes.
     /// </summary>
     public void Restrat_levelMode() {
         DisplayTimer.isGameOver = false;
@@ -141,6 +140,10 @@ public class InGameAssult : MonoBehaviour {
         CharacterDamage.death_counter = 0;
         HealthScript.death_counter = 0;
 
+        if (LevelModeAssult.level == 1) {
+            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
+        }
         if (LevelModeAssult.level >= 2) {
             // total_bombs and SpawnCount get the same value, because Update compares total_bombs
             // with the kill counter to decide the level is cleared.
@@ -217,6 +220,10 @@ public class InGameAssult : MonoBehaviour {
         FPSPlayer.curr_health = 100f;
         CharacterDamage.death_counter = 0;
 
+        if (ZombieSelectionAssult.level == 1) {
+            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
+        }
         if (ZombieSelectionAssult.level >= 2) {
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
@@ -289,6 +296,11 @@ public class InGameAssult : MonoBehaviour {
         HealthScript.death_counter = 0;
 
 
+        if (HostageSelectionAssult.level == 1) {
+            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
+        }
         if (HostageSelectionAssult.level >= 2) {
             HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
@@ -373,6 +385,11 @@ public class InGameAssult : MonoBehaviour {
         NewBombTrigger.bomb_Counter = 0;
         HealthScript.death_counter = 0;
 
+        if (BombSelectionAssult.level == 1) {
+            bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
+        }
         if (BombSelectionAssult.level >= 2) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;

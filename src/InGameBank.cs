@@ -141,7 +141,12 @@ public class InGameBank : MonoBehaviour
         // Level table for level mode. The blocks are not exclusive: every block whose threshold is
         // met runs in order, and the last match wins. The level 9 block is checked last, so
         // level 9 ends with 9 enemies and 5 minutes. Level 8 gives 9 enemies and 6
-        // minutes. Level 1 or below matches nothing and keeps the previous values.
+        // minutes. Level 1 has its own block with 2 enemies and 2 minutes.
+        if (LevelModeJungle.level == 1)
+        {
+            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+        }
         if (LevelModeJungle.level >= 2)
         {
             // total_bombs is the kill target checked in Update and SpawnCount is the spawn number.
@@ -251,6 +256,11 @@ public class InGameBank : MonoBehaviour
 
         // Same cascade as level mode, applied to the zombie spawner. Level 9 ends at 9
         // zombies and 5 minutes because the level 9 block runs last.
+        if (ZombieSelectionJungle.level == 1)
+        {
+            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+        }
         if (ZombieSelectionJungle.level >= 2)
         {
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
@@ -354,6 +364,12 @@ public class InGameBank : MonoBehaviour
         // Hostage table. Each matching block sets the hostages, the AI enemy count and the timer.
         // For level 9 the final block gives 5 hostages, 9 enemies and 5 minutes. Example:
         // level 8 gives 4 hostages, 9 enemies and 6 minutes.
+        if (HostageSelectionJungle.level == 1)
+        {
+            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+        }
         if (HostageSelectionJungle.level >= 2)
         {
             HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
@@ -471,6 +487,12 @@ public class InGameBank : MonoBehaviour
         TacticalAI.HealthScript.death_counter = 0;
         // Bomb table, mirroring the hostage table: bombs, AI enemies and minutes per level. The
         // final level 9 block sets 5 bombs, 9 enemies and 5 minutes for level 9.
+        if (BombSelectionJungle.level == 1)
+        {
+            bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+        }
         if (BombSelectionJungle.level >= 2)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;

@@ -158,7 +158,12 @@ public class InGameBuilding : MonoBehaviour
         TacticalAI.HealthScript.death_counter = 0;
         // The blocks run in rising order and each one overwrites the last. A level gets the values
         // of the highest threshold it meets: level 6 ends with 7 enemies and 5 minutes, while
-        // level 1 matches none and keeps whatever the statics already held.
+        // level 1 has its own block with 2 enemies and 2 minutes.
+        if (LevelModeBuilding.level == 1)
+        {
+            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+        }
         if (LevelModeBuilding.level >= 2)
         {
             // The chained assignment gives the kill target and the spawn count the same value, so
@@ -226,6 +231,11 @@ public class InGameBuilding : MonoBehaviour
         DisplayTimer.isGameOver = false;
         FPSPlayer.curr_health = 100;
         CharacterDamage.death_counter = 0;
+        if (ZombieSelectionBuilding.level == 1)
+        {
+            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+        }
         if (ZombieSelectionBuilding.level >= 2)
         {
             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
@@ -290,6 +300,12 @@ public class InGameBuilding : MonoBehaviour
         FPSPlayer.curr_health = 100;
         NewRescueHostage.hostage_counter = 0;
         TacticalAI.HealthScript.death_counter = 0;
+        if (HostageSelectionBuilding.level == 1)
+        {
+            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+        }
         if (HostageSelectionBuilding.level >= 2)
         {
             HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
@@ -376,6 +392,12 @@ public class InGameBuilding : MonoBehaviour
         FPSPlayer.curr_health = 100;
         NewBombTrigger.bomb_Counter = 0;
         TacticalAI.HealthScript.death_counter = 0;
+        if (BombSelectionBuilding.level == 1)
+        {
+            bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            DisplayTimer.another_timing = DisplayTimer.minutes = 2;
+        }
         if (BombSelectionBuilding.level >= 2)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;

@@ -136,6 +136,17 @@ public class MissionJobTests : SceneTest
         Assert.Equal("0/2", game.bumbs_counter.text);
         Assert.Equal(3f, DisplayTimer.another_timing);
         Assert.True(DisplayTimer.minutes > 2.99f);
+
+        // Level 1 has its own targets and clock, applied again after the clock runs out.
+        HostageSelectionJungle.level = 1;
+        EngineHost.Frame(200f);
+        EngineHost.Frames(2);
+        Assert.True(game.Dialog_Over.activeSelf);
+        game.Restrat_Rescue();
+        EngineHost.Frame();
+        Assert.False(game.Dialog_Over.activeSelf || DisplayTimer.isGameOver);
+        Assert.Equal("0/2", game.death_text.text);
+        Assert.Equal(2f, DisplayTimer.another_timing);
     }
 
     [Fact]
