@@ -35,6 +35,22 @@ public class EngineJobTests : SceneTest
     }
 
     [Fact]
+    public void MapSpawnerPlacesOneCopyPerDelayUntilTheDeadCount()
+    {
+        InsantiateAI.DeadCount = 2;
+        InsantiateAI spawner = EngineHost.Load<InsantiateAI>();
+        spawner.minTime = spawner.maxTime = 1f;
+        int[] counts = new int[7];
+        for (int i = 0; i < 7; i++)
+        {
+            EngineHost.Frame(1f);
+            counts[i] = Named("enemies").Count(o => o.name.EndsWith("(Clone)"));
+        }
+
+        Assert.Equal(new[] { 0, 1, 1, 2, 2, 2, 2 }, counts);
+    }
+
+    [Fact]
     public void HostageEnteringTheTriggerIsControlledUntilItLeaves()
     {
         TriggerHostage trigger = EngineHost.Load<TriggerHostage>();
@@ -202,6 +218,9 @@ public class EngineJobTests : SceneTest
         Assert.Equal(-1f, layout.transform.forward.x, 3);
         Assert.Equal(0f, Vector3.Dot(start, spun.transform.forward), 3);
         Assert.Equal(1f, spun.transform.up.y, 3);
-        Assert.Equal(1f, random.transform.up.y, 3);
+
+        // A copy wakes with the range narrowed to one turn of 90 degrees about y.
+        random.min = random.max = new Vector3(0f, 90f, 0f);
+        Assert.Equal(1f, UnityEngine.Object.Instantiate(random).transform.forward.x, 3);
     }
 }

@@ -4,6 +4,8 @@ using Xunit;
 
 public class MendTests : SceneTest
 {
+    public MendTests() { Mission.Fresh(); }
+
     [Theory]
     [InlineData(typeof(InGame))]
     [InlineData(typeof(InGameBuilding))]
@@ -24,6 +26,12 @@ public class MendTests : SceneTest
         Assert.True(scene.Dialog_Cleared.activeSelf);
         Assert.Equal("Timing:0.5 Minutes", scene.overall_timing2.text);
         Assert.Equal("", scene.overall_timing.text);
+
+        // It stays cleared however long, with one completion ad.
+        Mission.Run(600f, 10f);
+        Assert.True(scene.Dialog_Cleared.activeSelf);
+        Assert.False(scene.Dialog_Over.activeSelf || DisplayTimer.isGameOver);
+        Assert.Equal(new[] { "LevelCompleteee" }, AdsManager.Instance.asked);
     }
 
     [Theory]

@@ -207,6 +207,12 @@ public class MissionJobTests : SceneTest
         EngineHost.Frame();
         Assert.Equal(1f, Time.timeScale);
         Assert.False(game.Pause_dialog.activeSelf);
+
+        // The pause button does the same, and asks the pause ad.
+        game.Pause_button();
+        Assert.Equal(0f, Time.timeScale);
+        Assert.True(game.Pause_dialog.activeSelf);
+        Assert.Equal(new[] { "LevelPauseddd" }, AdsManager.Instance.asked);
     }
 
     [Fact]

@@ -74,25 +74,6 @@ public class MissionRuleTests : SceneTest
         Assert.True(game.Dialog_Cleared.activeSelf);
     }
 
-    [Fact]
-    public void LevelMissionIsClearedByKillsAndStaysClearedHoweverLongWithOneCompletionAd()
-    {
-        EngineHost.Load<MissionSelectJungle>().Level_Mode();
-        LevelModeJungle.level = 2;
-        InsantiateAiS.SpawnCount = 3;
-        DisplayTimer.minutes = 2f;
-        InGameBank game = EngineHost.Load<InGameBank>();
-        EngineHost.Load<DisplayTimer>();
-        EngineHost.Frame();
-        TacticalAI.HealthScript.death_counter = 3;
-        Mission.Run(600f, 10f);
-
-        Assert.True(game.Dialog_Cleared.activeSelf);
-        Assert.False(game.Dialog_Over.activeSelf);
-        Assert.False(DisplayTimer.isGameOver);
-        Assert.Equal(new[] { "LevelCompleteee" }, AdsManager.Instance.asked);
-    }
-
     // ---- Next saves progress only at the frontier ----
 
     [Fact]
@@ -129,31 +110,5 @@ public class MissionRuleTests : SceneTest
         Assert.True(game.restart_ZombiesMode.activeSelf);
         Assert.False(game.restart_bomb.activeSelf || game.restart_hostage.activeSelf || game.restart_levelMode.activeSelf);
         Assert.Equal(new[] { "LevelFailleddd" }, AdsManager.Instance.asked);
-    }
-
-    // ---- Pause ----
-
-    [Fact]
-    public void PauseStopsTheMissionClockAndResumeStartsItAgain()
-    {
-        EngineHost.Load<MissionSelectAssult>().Zombies();
-        ZombieSelectionAssult.level = 3;
-        InsantiateAiZombies.SpawnCount = 4;
-        DisplayTimer.minutes = 3f;
-        InGameAssult game = EngineHost.Load<InGameAssult>();
-        DisplayTimer timer = EngineHost.Load<DisplayTimer>();
-        EngineHost.Frame(30f);
-        Assert.Equal("2:30", timer.timer_text.text);
-
-        game.Pause_button();
-        Mission.Run(60f, 5f);
-        Assert.Equal("2:30", timer.timer_text.text);
-        Assert.True(game.Pause_dialog.activeSelf);
-        Assert.Equal(new[] { "LevelPauseddd" }, AdsManager.Instance.asked);
-
-        game.Resume_Pause();
-        EngineHost.Frame(30f);
-        Assert.Equal("2:00", timer.timer_text.text);
-        Assert.False(game.Pause_dialog.activeSelf);
     }
 }
