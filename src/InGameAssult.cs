@@ -1087,7 +1087,7 @@ public class InGameAssult : MonoBehaviour {
         }
 
         // The first branch shows "WAVE 1" while both kill counters are 0, then sets isWavesBool so it
-        // does not retrigger each frame. The branch at 994 shows "WAVE 2" at 4 kills and clears
+        // does not retrigger each frame. The branch below shows "WAVE 2" at 4 kills and clears
         // the flag again.
         if ((CharacterDamage.death_counter == 0 && !isWavesBool) && (HealthScript.death_counter == 0 && !isWavesBool)) {
             wave_text.gameObject.SetActive(true);

@@ -7,7 +7,7 @@ using UnityEngine;
 public class NewRescueHostage : MonoBehaviour {
 	
 	/// <summary>
-	/// Static and shared by all hostages, and no Start here resets it.
+	/// Static, so every hostage shares it, and each hostage's Start sets it back to zero.
 	/// </summary>
 	public static int hostage_counter;
 	private Transform myTransform;
@@ -30,6 +30,7 @@ public class NewRescueHostage : MonoBehaviour {
 		
 		// Each hostage's Start clears this shared flag, even after an earlier rescue.
 		Hostage_picked  = false;
+		hostage_counter = 0;
 	
 		myTransform = transform;
 		

@@ -22,8 +22,8 @@ public class TriggerHostage : MonoBehaviour
 	void OnTriggerEnter(Collider other)
 	{
 		print (" aloso Hosatge picked " );
-		// The other collider needs a CapsuleCollider. Only objects tagged "Hostage" are picked.
-		if (other.gameObject.GetComponent<CapsuleCollider>().tag == "Hostage")
+		// Only objects tagged "Hostage" are picked.
+		if (other.tag == "Hostage")
 		{
 			print ("Hosatge picked " );
 			other.gameObject.GetComponent<ControllerHostage> ().enabled = true;
@@ -34,13 +34,15 @@ public class TriggerHostage : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Runs for any collider leaving, with no tag check, and only isPicked is cleared.
+	/// Runs for any collider leaving: only a "Hostage" has its controller turned off, and only
+	/// isPicked is cleared.
 	/// </summary>
 	void OnTriggerExit(Collider other)
 	{
 		print ("Hosatge not picked " );
 		
-		other.gameObject.GetComponent<ControllerHostage> ().enabled = false;
+		if (other.tag == "Hostage")
+			other.gameObject.GetComponent<ControllerHostage> ().enabled = false;
 
 		isPicked = false;
 		

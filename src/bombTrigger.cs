@@ -21,14 +21,14 @@ public static bool isBombPicked;
 void OnTriggerEnter(Collider other)
 	{
 		// Bombs are removed after a 0.1 s delay, not in the same frame.
-		if (other.GetComponent<BoxCollider>().tag == "bomb")
+		if (other.tag == "bomb")
 		{
 		
 			Destroy(other.gameObject, 0.1f);		
 		}
 
 
-		if (other.GetComponent<CapsuleCollider>().tag == "Metal")
+		if (other.tag == "Metal")
 		           {
 			Flesh_Counter++ ;
 			print ("Follow mw Robot");

@@ -64,6 +64,12 @@ public class EngineJobTests : SceneTest
         Assert.True(controller.enabled);
         Assert.True(TriggerHostage.isPicked);
 
+        GameObject player = new GameObject("player");
+        player.AddComponent<BoxCollider>();
+        trigger.gameObject.SendMessage("OnTriggerEnter", player.GetComponent<Collider>());
+        trigger.gameObject.SendMessage("OnTriggerExit", player.GetComponent<Collider>());
+        Assert.True(controller.enabled);
+
         trigger.gameObject.SendMessage("OnTriggerExit", hostage.GetComponent<Collider>());
         Assert.False(controller.enabled);
         Assert.False(TriggerHostage.isPicked);
@@ -93,10 +99,10 @@ public class EngineJobTests : SceneTest
     public void BombTriggerRemovesABombAndCountsMetal()
     {
         bombTrigger trigger = EngineHost.Load<bombTrigger>();
-        GameObject bomb = EngineHost.SceneObject("bomb");
-        bomb.GetComponent<BoxCollider>().tag = "bomb";
-        GameObject robot = EngineHost.SceneObject("robot");
-        robot.GetComponent<CapsuleCollider>().tag = "Metal";
+        GameObject bomb = new GameObject("bomb");
+        bomb.AddComponent<BoxCollider>().tag = "bomb";
+        GameObject robot = new GameObject("robot");
+        robot.AddComponent<CapsuleCollider>().tag = "Metal";
         int before = bombTrigger.Flesh_Counter;
 
         trigger.gameObject.SendMessage("OnTriggerEnter", bomb.GetComponent<Collider>());

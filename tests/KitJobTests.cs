@@ -56,10 +56,10 @@ public class KitJobTests : SceneTest
     public void HurtPlayerRescuesTheHostageAtFullHealthOnlyTheFullSound()
     {
         GameObject player = EngineHost.Load<CameraControl>().playerObj;
+        NewRescueHostage.hostage_counter = 1;
         NewRescueHostage hostage = EngineHost.Load<NewRescueHostage>();
         EngineHost.Frame();
         ScoreFlash.last = null;
-        NewRescueHostage.hostage_counter = 1;
 
         FPSPlayer.curr_health = 100f;
         hostage.gameObject.SendMessage("PickUpItem", player);
@@ -70,7 +70,7 @@ public class KitJobTests : SceneTest
         player.GetComponent<FPSPlayer>().hitPoints = 60f;
         hostage.gameObject.SendMessage("PickUpItem", player);
         Assert.False(hostage);
-        Assert.Equal("2 Hostage are Saved", ScoreFlash.last);
+        Assert.Equal("1 Hostage are Saved", ScoreFlash.last);
         Assert.Contains(hostage.pickupSound, Playing());
     }
 
