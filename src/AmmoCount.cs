@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public class AmmoCount : MonoBehaviour 
 {
     public static int bull_left;
-	public static int amoo_curr;
+	public static int ammo_curr;
     public WeaponBehavior WeaponBehaviorScript;
 
     void Start()
@@ -30,7 +30,7 @@ public class AmmoCount : MonoBehaviour
     {
         
             bull_left = WeaponBehaviorScript.bulletsLeft;
-			amoo_curr = WeaponBehaviorScript.ammo;
+			ammo_curr = WeaponBehaviorScript.ammo;
                 
     }
 }

@@ -201,7 +201,7 @@ public class BombSelection : MonoBehaviour {
 		// isLevelMode is only set to true when neither flag is set, and it is never cleared here.
 		if (MissionSelect.isbombsDisposal) {
 			bombsInsantiate.SpawnCount = 1;
-		} else if (MissionSelect.isHosatge) {
+		} else if (MissionSelect.isHostage) {
 			HostageInsantiate.SpawnCount = 1;
 		}else{
 			MissionSelect.isLevelMode = true;
@@ -221,7 +221,7 @@ public class BombSelection : MonoBehaviour {
 			level = 2;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 1;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 1;
 			}else{
 				MissionSelect.isLevelMode = true;
@@ -244,7 +244,7 @@ public class BombSelection : MonoBehaviour {
 			level = 3;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 2;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 2;
 			}else{
 				MissionSelect.isLevelMode = true;
@@ -267,7 +267,7 @@ public class BombSelection : MonoBehaviour {
 			level = 4;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 2;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 2;
 			}else{
 				MissionSelect.isLevelMode = true;
@@ -293,7 +293,7 @@ public class BombSelection : MonoBehaviour {
 			level = 5;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 3;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 3;
 			}else{
 				MissionSelect.isLevelMode = true;
@@ -315,7 +315,7 @@ public class BombSelection : MonoBehaviour {
 			level = 6;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 3;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 3;
 			}else{
 				MissionSelect.isLevelMode = true;
@@ -337,7 +337,7 @@ public class BombSelection : MonoBehaviour {
 			level = 7;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}else{
 				MissionSelect.isLevelMode = true;
@@ -358,7 +358,7 @@ public class BombSelection : MonoBehaviour {
 			level = 8;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}else{
 				MissionSelect.isLevelMode = true;
@@ -379,7 +379,7 @@ public class BombSelection : MonoBehaviour {
 			level = 9;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}else{
 				MissionSelect.isLevelMode = true;
@@ -400,7 +400,7 @@ public class BombSelection : MonoBehaviour {
 			level = 10;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}else{
 				MissionSelect.isLevelMode = true;
@@ -421,7 +421,7 @@ public class BombSelection : MonoBehaviour {
 			level = 11;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 5;
 			}else{
 				MissionSelect.isLevelMode = true;
@@ -442,7 +442,7 @@ public class BombSelection : MonoBehaviour {
 			level = 12;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}else{
 				MissionSelect.isLevelMode = true;
@@ -463,7 +463,7 @@ public class BombSelection : MonoBehaviour {
 			level = 13;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 5;
 			}else{
 				MissionSelect.isLevelMode = true;
@@ -486,7 +486,7 @@ public class BombSelection : MonoBehaviour {
 			level = 14;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 5;
 			}else{
 				MissionSelect.isLevelMode = true;
@@ -507,7 +507,7 @@ public class BombSelection : MonoBehaviour {
 			level = 15;
 			if (MissionSelect.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelect.isHosatge) {
+			} else if (MissionSelect.isHostage) {
 				HostageInsantiate.SpawnCount = 5;
 			}else{
 				MissionSelect.isLevelMode = true;

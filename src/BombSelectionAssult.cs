@@ -274,7 +274,7 @@ public class BombSelectionAssult : MonoBehaviour {
 		if(MissionSelectAssult.isbombsDisposal == true)
 		{
 			bombsInsantiate.SpawnCount = 1;
-		}else if(MissionSelectAssult.isHosatge == true)
+		}else if(MissionSelectAssult.isHostage == true)
 		{
 			HostageInsantiate.SpawnCount = 1;
 		}
@@ -305,7 +305,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			if(MissionSelectAssult.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 1;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 1;
 			}
@@ -337,7 +337,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			if(MissionSelectAssult.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 2;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 2;
 			}
@@ -370,7 +370,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			if(MissionSelectAssult.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 2;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 2;
 			}
@@ -401,7 +401,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			if(MissionSelectAssult.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 3;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 3;
 			}
@@ -432,7 +432,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			if(MissionSelectAssult.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 3;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 3;
 			}
@@ -463,7 +463,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			if(MissionSelectAssult.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -491,7 +491,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			if(MissionSelectAssult.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -521,7 +521,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			if(MissionSelectAssult.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -549,7 +549,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			if(MissionSelectAssult.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -577,7 +577,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			if(MissionSelectAssult.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 5;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
@@ -606,7 +606,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			{
 				// The objective count drops back to 4 at level 12 after 5 at level 11.
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -634,7 +634,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			if(MissionSelectAssult.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 5;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
@@ -664,7 +664,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			if(MissionSelectAssult.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 5;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
@@ -692,7 +692,7 @@ public class BombSelectionAssult : MonoBehaviour {
 			if(MissionSelectAssult.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 5;
-			}else if(MissionSelectAssult.isHosatge == true)
+			}else if(MissionSelectAssult.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}

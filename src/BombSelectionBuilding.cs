@@ -274,7 +274,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 		if(MissionSelectBuilding.isbombsDisposal == true)
 		{
 			bombsInsantiate.SpawnCount = 1;
-		}else if(MissionSelectBuilding.isHosatge == true)
+		}else if(MissionSelectBuilding.isHostage == true)
 		{
 			HostageInsantiate.SpawnCount = 1;
 		}
@@ -304,7 +304,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 1;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 1;
 			}
@@ -336,7 +336,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 2;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 2;
 			}
@@ -369,7 +369,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 2;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 2;
 			}
@@ -400,7 +400,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 3;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 3;
 			}
@@ -431,7 +431,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 3;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 3;
 			}
@@ -462,7 +462,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -490,7 +490,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -519,7 +519,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -547,7 +547,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -575,7 +575,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 5;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
@@ -604,7 +604,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			{
 				// The objective count is 4 here, one less than at level 11.
 				bombsInsantiate.SpawnCount = 4;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -632,7 +632,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 5;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
@@ -662,7 +662,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 5;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
@@ -690,7 +690,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 			if(MissionSelectBuilding.isbombsDisposal == true)
 			{
 				bombsInsantiate.SpawnCount = 5;
-			}else if(MissionSelectBuilding.isHosatge == true)
+			}else if(MissionSelectBuilding.isHostage == true)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}

@@ -186,7 +186,7 @@ public class BombSelectionJungle : MonoBehaviour {
 		if (MissionSelectJungle.isbombsDisposal) {
 			bombsInsantiate.SpawnCount=1;
 		}
-		else if(MissionSelectJungle.isHosatge)
+		else if(MissionSelectJungle.isHostage)
 		{
 			HostageInsantiate.SpawnCount=1;
 		}
@@ -213,7 +213,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=1;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=1;
 			}
@@ -244,7 +244,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=2;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=2;
 			}
@@ -275,7 +275,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=2;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=2;
 			}
@@ -305,7 +305,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=3;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=3;
 			}
@@ -336,7 +336,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=3;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=3;
 			}
@@ -364,7 +364,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=4;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=4;
 			}
@@ -394,7 +394,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=4;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=4;
 			}
@@ -423,7 +423,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=4;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=4;
 			}
@@ -451,7 +451,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=4;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=4;
 			}
@@ -478,7 +478,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=5;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=5;
 			}
@@ -505,7 +505,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=4;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=4;
 			}
@@ -532,7 +532,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=5;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=5;
 			}
@@ -559,7 +559,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=5;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=5;
 			}
@@ -587,7 +587,7 @@ public class BombSelectionJungle : MonoBehaviour {
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount=5;
 			}			
-			else if(MissionSelectJungle.isHosatge)
+			else if(MissionSelectJungle.isHostage)
 			{
 				HostageInsantiate.SpawnCount=5;
 			}			

@@ -258,7 +258,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 		}
-		else if (MissionSelect.isHosatge)
+		else if (MissionSelect.isHostage)
 		{
 			HostageInsantiate.SpawnCount = 1;
 		}
@@ -294,7 +294,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 1;
 			}
@@ -337,7 +337,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 2;
 			}
@@ -380,7 +380,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 2;
 			}
@@ -418,7 +418,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 3;
 			}
@@ -456,7 +456,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 3;
 			}
@@ -494,7 +494,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -529,7 +529,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -568,7 +568,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -602,7 +602,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -637,7 +637,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				// Hostage count peaks at 5, so the hostage scene needs at least five SpawnPosition
 				// entries, since HostageInsantiate indexes SpawnPosition[SpawnCount-1].
@@ -673,7 +673,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -707,7 +707,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
@@ -743,7 +743,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
@@ -777,7 +777,7 @@ public class HostageSelection : MonoBehaviour {
 
 
 			}
-			else if (MissionSelect.isHosatge)
+			else if (MissionSelect.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}

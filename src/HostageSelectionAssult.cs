@@ -251,7 +251,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 		}
-		else if (MissionSelectAssult.isHosatge)
+		else if (MissionSelectAssult.isHostage)
 		{
 			HostageInsantiate.SpawnCount = 1;
 		}
@@ -286,7 +286,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 1;
 			}
@@ -329,7 +329,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 2;
 			}
@@ -372,7 +372,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 2;
 			}
@@ -410,7 +410,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 3;
 			}
@@ -448,7 +448,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 3;
 			}
@@ -486,7 +486,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -521,7 +521,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -560,7 +560,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -594,7 +594,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -629,7 +629,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				// Five hostages is the largest count, so the hostage scene must have at least five
 				// SpawnPosition entries or the spawner indexes past the array.
@@ -665,7 +665,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 4;
 			}
@@ -699,7 +699,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
@@ -734,7 +734,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}
@@ -768,7 +768,7 @@ public class HostageSelectionAssult : MonoBehaviour {
 
 
 			}
-			else if (MissionSelectAssult.isHosatge)
+			else if (MissionSelectAssult.isHostage)
 			{
 				HostageInsantiate.SpawnCount = 5;
 			}

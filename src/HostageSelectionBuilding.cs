@@ -180,7 +180,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 		// switched on, and nothing here switches it off.
 		if (MissionSelectBuilding.isbombsDisposal) {
 			bombsInsantiate.SpawnCount = 1;
-		} else if (MissionSelectBuilding.isHosatge) {
+		} else if (MissionSelectBuilding.isHostage) {
 			HostageInsantiate.SpawnCount = 1;
 		} else {
 
@@ -205,7 +205,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 2;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 1;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 1;
 			}
 			else {
@@ -238,7 +238,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 3;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 2;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 2;
 			}
 			else {
@@ -266,7 +266,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 4;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 2;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 2;
 			}
 			else {
@@ -294,7 +294,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 5;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 3;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 3;
 			}
 			else { 
@@ -322,7 +322,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 6;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 3;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 3;
 			}
 			else { 
@@ -350,7 +350,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 7;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
@@ -380,7 +380,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 8;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
@@ -407,7 +407,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 9;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
@@ -432,7 +432,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 10;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
@@ -458,7 +458,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 11;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
@@ -484,7 +484,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 12;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
@@ -510,7 +510,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 13;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
@@ -538,7 +538,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 14;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
@@ -564,7 +564,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 			level = 15;
 			if (MissionSelectBuilding.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectBuilding.isHosatge) {
+			} else if (MissionSelectBuilding.isHostage) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 

@@ -178,7 +178,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 		// when neither is set, and it is never turned off here.
 		if (MissionSelectJungle.isbombsDisposal) {
 			bombsInsantiate.SpawnCount = 1;
-		} else if (MissionSelectJungle.isHosatge) {
+		} else if (MissionSelectJungle.isHostage) {
 			HostageInsantiate.SpawnCount = 1;
 		} else {
 			
@@ -202,7 +202,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 2;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 1;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 1;
 			}
 			else {
@@ -235,7 +235,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 3;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 2;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 2;
 			}
 			else {
@@ -263,7 +263,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 4;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 2;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 2;
 			}
 			else {
@@ -291,7 +291,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 5;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 3;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 3;
 			}
 			else { 
@@ -319,7 +319,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 6;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 3;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 3;
 			}
 			else { 
@@ -347,7 +347,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 7;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
@@ -377,7 +377,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 8;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
@@ -404,7 +404,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 9;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
@@ -429,7 +429,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 10;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
@@ -455,7 +455,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 11;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
@@ -481,7 +481,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 12;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 4;
 			}
 			else { 
@@ -507,7 +507,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 13;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
@@ -535,7 +535,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 14;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 
@@ -561,7 +561,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 			level = 15;
 			if (MissionSelectJungle.isbombsDisposal) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelectJungle.isHosatge) {
+			} else if (MissionSelectJungle.isHostage) {
 				HostageInsantiate.SpawnCount = 5;
 			}
 			else { 

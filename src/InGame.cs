@@ -1109,7 +1109,7 @@ public class InGame : MonoBehaviour
                 restart_levelMode.SetActive(false);
                 restart_ZombiesMode.SetActive(false);
             }
-            if (MissionSelect.isHosatge)
+            if (MissionSelect.isHostage)
             {
                 restart_bomb.SetActive(false);
                 restart_hostage.SetActive(true);
@@ -1170,7 +1170,7 @@ public class InGame : MonoBehaviour
             }
         }
 
-        if (MissionSelect.isHosatge)
+        if (MissionSelect.isHostage)
         {
             Host_bomb_bk.SetActive(true);
             Level_no.text = "LEVEL L" + HostageSelection.level;

@@ -954,7 +954,7 @@ public class InGameAssult : MonoBehaviour {
                 restart_levelMode.SetActive(false);
                 restart_ZombiesMode.SetActive(false);
             }
-            if (MissionSelectAssult.isHosatge) {
+            if (MissionSelectAssult.isHostage) {
                 restart_bomb.SetActive(false);
                 restart_hostage.SetActive(true);
                 restart_levelMode.SetActive(false);
@@ -1005,7 +1005,7 @@ public class InGameAssult : MonoBehaviour {
                 }
             }
         }
-        if (MissionSelectAssult.isHosatge) {
+        if (MissionSelectAssult.isHostage) {
             Level_no.text = "LEVEL " + HostageSelectionAssult.level;
             Next_hostage.SetActive(true);
             Next_bomb.SetActive(false);

@@ -1284,7 +1284,7 @@ public class InGameBank : MonoBehaviour
                 restart_levelMode.SetActive(false);
                 restart_ZombiesMode.SetActive(false);
             }
-            if (MissionSelectJungle.isHosatge)
+            if (MissionSelectJungle.isHostage)
             {
                 restart_bomb.SetActive(false);
                 restart_hostage.SetActive(true);
@@ -1351,7 +1351,7 @@ public class InGameBank : MonoBehaviour
             }
         }
 
-        if (MissionSelectJungle.isHosatge)
+        if (MissionSelectJungle.isHostage)
         {
 
             Level_no.text = "LEVEL " + HostageSelectionJungle.level;

@@ -949,7 +949,7 @@ public class InGameBuilding : MonoBehaviour
                 restart_levelMode.SetActive(false);
                 restart_ZombiesMode.SetActive(false);
             }
-            if (MissionSelectBuilding.isHosatge == true)
+            if (MissionSelectBuilding.isHostage == true)
             {
                 restart_bomb.SetActive(false);
                 restart_hostage.SetActive(true);
@@ -1012,7 +1012,7 @@ public class InGameBuilding : MonoBehaviour
             }
         }
 
-        if (MissionSelectBuilding.isHosatge == true)
+        if (MissionSelectBuilding.isHostage == true)
         {
             Level_no.text = "LEVEL " + HostageSelectionBuilding.level;
             Next_hostage.SetActive(true);

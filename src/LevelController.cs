@@ -35,7 +35,7 @@ public class LevelController : MonoBehaviour
     /// </summary>
     void Start()
     {
-        if (MissionSelect.isHosatge == true)
+        if (MissionSelect.isHostage == true)
         {
             play_hostage_Rsc.SetActive(true);
             play_level_mode.SetActive(false);
@@ -105,7 +105,7 @@ public class LevelController : MonoBehaviour
     /// </summary>
     void Update()
     {
-        if (MissionSelect.isHosatge == true)
+        if (MissionSelect.isHostage == true)
         {
             play_hostage_Rsc.SetActive(true);
             play_level_mode.SetActive(false);

@@ -233,7 +233,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 			// In the next scene, bombsInsantiate spawns this many bombs. It must not exceed that
 			// scene's spawn points.
 			bombsInsantiate.SpawnCount = 1;
-		} else if (MissionSelect.isHosatge == true) {
+		} else if (MissionSelect.isHostage == true) {
 			HostageInsantiate.SpawnCount = 1;
 		} else {
 			MissionSelect.isLevelMode = true;
@@ -263,7 +263,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 			
 			if (MissionSelect.isbombsDisposal == true) {
 				bombsInsantiate.SpawnCount = 1;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 1;
 			} else {
 				MissionSelect.isLevelMode = true;
@@ -291,7 +291,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 
 			if (MissionSelect.isbombsDisposal == true) {
 				bombsInsantiate.SpawnCount = 2;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 2;
 			} else {
 				MissionSelect.isLevelMode = true;
@@ -326,7 +326,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 
 			if (MissionSelect.isbombsDisposal == true) {
 				bombsInsantiate.SpawnCount = 2;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 2;
 			} else {
 				MissionSelect.isLevelMode = true;
@@ -356,7 +356,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 
 			if (MissionSelect.isbombsDisposal == true) {
 				bombsInsantiate.SpawnCount = 3;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 3;
 			} else {
 				MissionSelect.isLevelMode = true;
@@ -384,7 +384,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 
 			if (MissionSelect.isbombsDisposal == true) {
 				bombsInsantiate.SpawnCount = 3;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 3;
 			} else {
 				MissionSelect.isLevelMode = true;
@@ -411,7 +411,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 
 			if (MissionSelect.isbombsDisposal == true) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 4;
 			} else {
 				MissionSelect.isLevelMode = true;
@@ -444,7 +444,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 
 			if (MissionSelect.isbombsDisposal == true) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 4;
 			} else {
 				MissionSelect.isLevelMode = true;
@@ -474,7 +474,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 
 			if (MissionSelect.isbombsDisposal == true) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 4;
 			} else {
 				MissionSelect.isLevelMode = true;
@@ -501,7 +501,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 
 			if (MissionSelect.isbombsDisposal == true) {
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 4;
 			} else {
 				MissionSelect.isLevelMode = true;
@@ -528,7 +528,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 			
 			if (MissionSelect.isbombsDisposal == true) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 5;
 			} else {
 				MissionSelect.isLevelMode = true;
@@ -559,7 +559,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 			if (MissionSelect.isbombsDisposal == true) {
 				// Level 12 drops back to 4 bombs or hostages after 5 at level 11.
 				bombsInsantiate.SpawnCount = 4;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 4;
 			} else {
 				MissionSelect.isLevelMode = true;
@@ -588,7 +588,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 
 			if (MissionSelect.isbombsDisposal == true) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 5;
 			} else {
 				MissionSelect.isLevelMode = true;
@@ -616,7 +616,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 
 			if (MissionSelect.isbombsDisposal == true) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 5;
 			} else {
 				MissionSelect.isLevelMode = true;
@@ -644,7 +644,7 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 
 			if (MissionSelect.isbombsDisposal == true) {
 				bombsInsantiate.SpawnCount = 5;
-			} else if (MissionSelect.isHosatge == true) {
+			} else if (MissionSelect.isHostage == true) {
 				HostageInsantiate.SpawnCount = 5;
 			} else {
 				MissionSelect.isLevelMode = true;

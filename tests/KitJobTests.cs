@@ -109,7 +109,7 @@ public class KitJobTests : SceneTest
         EngineHost.Frame();
 
         Assert.Equal(7, AmmoCount.bull_left);
-        Assert.Equal(60, AmmoCount.amoo_curr);
+        Assert.Equal(60, AmmoCount.ammo_curr);
     }
 
     [Fact]

@@ -19,7 +19,7 @@ public class OwnJobTests : SceneTest
         modes.Rescue_Hostage();
         EngineHost.Frame();
 
-        Assert.True(MissionSelect.isHosatge);
+        Assert.True(MissionSelect.isHostage);
         Assert.False(MissionSelect.isbombsDisposal || MissionSelect.isLevelMode || MissionSelect.iszombies);
         Assert.Equal("YOUR MISSION\n(Rescue Hostage)", dust.title.text);
         Assert.True(dust.play_hostage_Rsc.activeSelf && dust.close_hostage_Rsc.activeSelf);
@@ -70,7 +70,7 @@ public class OwnJobTests : SceneTest
         Assert.Equal(2, HostageInsantiate.SpawnCount);
         Assert.Equal(4, InsantiateAiS.SpawnCount);
         Assert.Equal(4f, DisplayTimer.minutes);
-        Assert.True(MissionSelectJungle.isHosatge && !MissionSelectJungle.isLevelMode);
+        Assert.True(MissionSelectJungle.isHostage && !MissionSelectJungle.isLevelMode);
     }
 
     [Fact]
