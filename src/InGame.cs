@@ -9,7 +9,7 @@ public class InGame : MonoBehaviour
 {
     public GameObject Host_bomb_bk, desc_text;
     public Text des_text;
-    bool isWavesBool = false;
+    bool isWaveOneShown = false;
     public Text wave_text;
     public GameObject Next_hostage, Next_bomb, Next_levelMode, Next_ZombiesMode;
     public GameObject restart_hostage, restart_bomb, restart_levelMode , restart_ZombiesMode;
@@ -28,7 +28,7 @@ public class InGame : MonoBehaviour
     public GameObject Dialog_Cleared;
     public Text death_text, coinz, Level_no;
     public int scores;
-    private bool adsss, admobsss;
+    private bool isFailAdShown, isClearedAdShown;
     public Text killed_enemy_p, head_shots_p, body_shots_p, overall_timing_p;
     public Text killed_enemy, head_shots, body_shots, overall_timing;
     public Text killed_enemy2, head_shots2, body_shots2, overall_timing2;
@@ -77,7 +77,7 @@ public class InGame : MonoBehaviour
     /// </summary>
     void Start()
     {
-        isWavesBool = false;
+        isWaveOneShown = false;
         if (PlayerPrefs.GetString("joyS") == "YES")
         {
             joystick_check_label.text = "Static Joy_Stick";
@@ -99,8 +99,8 @@ public class InGame : MonoBehaviour
         Next_levelMode.SetActive(false);
         Next_ZombiesMode.SetActive(false);
         Pause_dialog.SetActive(false);
-        admobsss = false;
-        adsss = false;
+        isClearedAdShown = false;
+        isFailAdShown = false;
         // Both kill counters are static, so they keep their values across scene loads. They must
         // be zeroed here or the new run would start with old kills.
         CharacterDamage.death_counter = 0;
@@ -1085,13 +1085,13 @@ public class InGame : MonoBehaviour
 
         }
         // isGameOver is set outside this class. While it stays true the dialog and stats are
-        // refreshed each frame, but the adsss flag lets the ad trigger fire only once per scene.
+        // refreshed each frame, but the isFailAdShown flag lets the ad trigger fire only once per scene.
         if (DisplayTimer.isGameOver)
         {
-			if(!adsss)
+			if(!isFailAdShown)
 			{
 				AdsManager.Instance.LevelFailleddd ();
-				adsss = true;
+				isFailAdShown = true;
 			}
             killed_enemy.text = "Killed: " + TacticalAI.HealthScript.death_counter;
             head_shots.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
@@ -1160,12 +1160,12 @@ public class InGame : MonoBehaviour
                 // not met again on the next frame.
                 NewBombTrigger.bomb_Counter = 0;
                 Time.timeScale = 0f;
-                // admobsss makes the completion ad fire only once per scene, even though this
+                // isClearedAdShown makes the completion ad fire only once per scene, even though this
                 // check runs every frame.
-                if (!admobsss)
+                if (!isClearedAdShown)
                 {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
@@ -1194,10 +1194,10 @@ public class InGame : MonoBehaviour
 
                 NewRescueHostage.hostage_counter = 0;
                 Time.timeScale = 0f;
-                if (!admobsss)
+                if (!isClearedAdShown)
                 {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
               
             }
@@ -1226,10 +1226,10 @@ public class InGame : MonoBehaviour
                 overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 Time.timeScale = 0f;
-                if (!admobsss)
+                if (!isClearedAdShown)
                 {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
@@ -1257,22 +1257,22 @@ public class InGame : MonoBehaviour
                 overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 Time.timeScale = 0f;
-                if (!admobsss)
+                if (!isClearedAdShown)
                 {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
 
-        // The banner shows when both kill counters are 0 while isWavesBool is false. The flag keeps
+        // The banner shows when both kill counters are 0 while isWaveOneShown is false. The flag keeps
         // it from firing again until the wave 2 check clears it.
-        if (CharacterDamage.death_counter == 0 && isWavesBool == false && TacticalAI.HealthScript.death_counter == 0 && isWavesBool == false)
+        if (CharacterDamage.death_counter == 0 && isWaveOneShown == false && TacticalAI.HealthScript.death_counter == 0 && isWaveOneShown == false)
         {
             wave_text.gameObject.SetActive(true);
             wave_text.text = "WAVE 1";
             wave_text.gameObject.GetComponent<Animator>().SetTrigger("waves");
-            isWavesBool = true;
+            isWaveOneShown = true;
         }
         // This runs every frame while the banner is visible, scheduling another TextFlae call 12
         // seconds out each time.
@@ -1280,14 +1280,14 @@ public class InGame : MonoBehaviour
         {
             Invoke("TextFlae", 12);
         }
-        // The wave 2 banner fires when either counter reaches exactly 4. Setting isWavesBool back
+        // The wave 2 banner fires when either counter reaches exactly 4. Setting isWaveOneShown back
         // to false lets the wave 1 check fire again if a counter is later reset to 0.
-        if (CharacterDamage.death_counter == 4 && isWavesBool == true || TacticalAI.HealthScript.death_counter == 4 && isWavesBool == true)
+        if (CharacterDamage.death_counter == 4 && isWaveOneShown == true || TacticalAI.HealthScript.death_counter == 4 && isWaveOneShown == true)
         {
             wave_text.gameObject.SetActive(true);
             wave_text.gameObject.GetComponent<Animator>().SetTrigger("waves");
             wave_text.text = "WAVE 2";
-            isWavesBool = false;
+            isWaveOneShown = false;
         }
     }
     void TextFlae()

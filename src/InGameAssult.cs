@@ -7,7 +7,7 @@ public class InGameAssult : MonoBehaviour {
     public GameObject Host_bomb_bk;
     public GameObject desc_text;
     public Text des_text;
-    bool isWavesBool;
+    bool isWaveOneShown;
     public Text wave_text;
     public GameObject Next_hostage, Next_bomb, Next_levelMode, Next_ZombiesMode;
     public GameObject restart_hostage, restart_bomb, restart_levelMode, restart_ZombiesMode;
@@ -25,8 +25,8 @@ public class InGameAssult : MonoBehaviour {
     public GameObject Dialog_Over, Dialog_Cleared;
     public Text death_text, coinz, Level_no;
     public int scores;
-    bool adsss;
-    bool admobsss;
+    bool isFailAdShown;
+    bool isClearedAdShown;
     public Text killed_enemy_p, head_shots_p, body_shots_p, overall_timing_p;
 
     public Text killed_enemy, head_shots, body_shots, overall_timing;
@@ -86,7 +86,7 @@ public class InGameAssult : MonoBehaviour {
     /// ad.
     /// </summary>
     void Start() {
-        isWavesBool = false;
+        isWaveOneShown = false;
         /*Joy_Stick*/
         if (PlayerPrefs.GetString("joyS") == "YES") {
             joystick_check_label.text = "Static Joy_Stick";
@@ -117,8 +117,8 @@ public class InGameAssult : MonoBehaviour {
         Next_levelMode.SetActive(false);
         Next_ZombiesMode.SetActive(false);
         Pause_dialog.SetActive(false);
-        admobsss = false;
-        adsss = false;
+        isClearedAdShown = false;
+        isFailAdShown = false;
         CharacterDamage.death_counter = 0;
         HealthScript.death_counter = 0;
         PlayerPrefs.SetInt("scores", scores);
@@ -931,13 +931,13 @@ public class InGameAssult : MonoBehaviour {
         else {
             death_text.text = HealthScript.death_counter + "/" + InsantiateAiS.total_bombs;
         }
-        // isGameOver stays true until a Restart clears it. The adsss flag keeps the failure ad to
+        // isGameOver stays true until a Restart clears it. The isFailAdShown flag keeps the failure ad to
         // one call while this block repeats every frame.
         if (DisplayTimer.isGameOver) {
 
-            if (!adsss) {
+            if (!isFailAdShown) {
                 AdsManager.Instance.LevelFailleddd();
-                adsss = true;
+                isFailAdShown = true;
             }
             killed_enemy.text = "Killed: " + HealthScript.death_counter;
             head_shots.text = "Head Shots:" + HealthScript.head_shots_counter;
@@ -997,11 +997,11 @@ public class InGameAssult : MonoBehaviour {
                 // matching again on the next frame.
                 NewBombTrigger.bomb_Counter = 0;
                 Time.timeScale = 0f;
-                // admobsss limits the completion ad to one call per scene load, even though this
+                // isClearedAdShown limits the completion ad to one call per scene load, even though this
                 // check runs every frame.
-                if (!admobsss) {
+                if (!isClearedAdShown) {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
@@ -1026,9 +1026,9 @@ public class InGameAssult : MonoBehaviour {
                 NewRescueHostage.hostage_counter = 0;
 
                 Time.timeScale = 0f;
-                if (!admobsss) {
+                if (!isClearedAdShown) {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
@@ -1053,9 +1053,9 @@ public class InGameAssult : MonoBehaviour {
                 Dialog_Cleared.SetActive(true);
 
                 Time.timeScale = 0f;
-                if (!admobsss) {
+                if (!isClearedAdShown) {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
@@ -1079,32 +1079,32 @@ public class InGameAssult : MonoBehaviour {
                 Dialog_Cleared.SetActive(true);
 
                 Time.timeScale = 0f;
-                if (!admobsss) {
+                if (!isClearedAdShown) {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
 
-        // The first branch shows "WAVE 1" while both kill counters are 0, then sets isWavesBool so it
+        // The first branch shows "WAVE 1" while both kill counters are 0, then sets isWaveOneShown so it
         // does not retrigger each frame. The branch below shows "WAVE 2" at 4 kills and clears
         // the flag again.
-        if ((CharacterDamage.death_counter == 0 && !isWavesBool) && (HealthScript.death_counter == 0 && !isWavesBool)) {
+        if ((CharacterDamage.death_counter == 0 && !isWaveOneShown) && (HealthScript.death_counter == 0 && !isWaveOneShown)) {
             wave_text.gameObject.SetActive(true);
             wave_text.text = "WAVE 1";
             wave_text.gameObject.GetComponent<Animator>().SetTrigger("waves");
-            isWavesBool = true;
+            isWaveOneShown = true;
         }
         // Each frame the banner is visible schedules another TextFlae 12 seconds later, so it
         // hides 12 seconds after it first appears.
         if (wave_text.gameObject.activeSelf) {
             Invoke("TextFlae", 12f);
         }
-        if ((CharacterDamage.death_counter == 4 && isWavesBool) || (HealthScript.death_counter == 4 && isWavesBool)) {
+        if ((CharacterDamage.death_counter == 4 && isWaveOneShown) || (HealthScript.death_counter == 4 && isWaveOneShown)) {
             wave_text.gameObject.SetActive(true);
             wave_text.gameObject.GetComponent<Animator>().SetTrigger("waves");
             wave_text.text = "WAVE 2";
-            isWavesBool = false;
+            isWaveOneShown = false;
         }
 
     }

@@ -8,7 +8,7 @@ public class InGameBank : MonoBehaviour
     public GameObject Host_bomb_bk;
     public GameObject desc_text;
     public Text des_text;
-    bool isWavesBool;
+    bool isWaveOneShown;
     public  Text wave_text;
     public  GameObject Next_hostage;
     public GameObject Next_bomb;
@@ -37,7 +37,7 @@ public class InGameBank : MonoBehaviour
     public Text coinz;
     public Text Level_no;
     public int scores;
-    bool adsss, admobsss;
+    bool isFailAdShown, isClearedAdShown;
 
     public Text killed_enemy_p, head_shots_p, body_shots_p, overall_timing_p, killed_enemy, head_shots, body_shots, overall_timing;
     public Text killed_enemy2, head_shots2, body_shots2, overall_timing2;
@@ -88,7 +88,7 @@ public class InGameBank : MonoBehaviour
     /// </summary>
     void Start()
     {
-        isWavesBool = false;
+        isWaveOneShown = false;
         if (PlayerPrefs.GetString("joyS") == "YES")
         {
             joystick_check_label.text = "Static Joy_Stick";
@@ -112,8 +112,8 @@ public class InGameBank : MonoBehaviour
         Next_levelMode.SetActive(false);
         Next_ZombiesMode.SetActive(false);
         Pause_dialog.SetActive(false);
-        admobsss = false;
-        adsss = false;
+        isClearedAdShown = false;
+        isFailAdShown = false;
         // Both death counters are static, so they carry over between scenes unless reset here.
         CharacterDamage.death_counter = 0;
         TacticalAI.HealthScript.death_counter = 0;
@@ -1261,10 +1261,10 @@ public class InGameBank : MonoBehaviour
         {
            // Guards the failure ad so it fires once per scene load. The rest of this block still
            // runs every frame while the game is over.
-           if(adsss==false)
+           if(isFailAdShown==false)
             {
                 AdsManager.Instance.LevelFailleddd();
-                adsss = true;
+                isFailAdShown = true;
             }
             killed_enemy.text = "Killed: " + TacticalAI.HealthScript.death_counter;
             head_shots.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
@@ -1341,12 +1341,12 @@ public class InGameBank : MonoBehaviour
                 // Like the other clear blocks, this stops time, so the clock cannot run out behind
                 // the cleared dialog.
                 Time.timeScale = 0;
-                // Clearing admobsss lets the completion ad fire once per scene load. Next and
+                // Clearing isClearedAdShown lets the completion ad fire once per scene load. Next and
                 // restart methods never reset it, so later clears in the same scene show no ad.
-                if (admobsss == false)
+                if (isClearedAdShown == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
@@ -1375,10 +1375,10 @@ public class InGameBank : MonoBehaviour
                 Dialog_Cleared.SetActive(true);
                 NewRescueHostage.hostage_counter = 0;
                 Time.timeScale = 0;
-                if (admobsss == false)
+                if (isClearedAdShown == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
 
@@ -1410,10 +1410,10 @@ public class InGameBank : MonoBehaviour
                 Dialog_Cleared.SetActive(true);
                 
                 Time.timeScale = 0;
-                if (admobsss == false)
+                if (isClearedAdShown == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
@@ -1441,10 +1441,10 @@ public class InGameBank : MonoBehaviour
                  Dialog_Cleared.SetActive(true);
 
                 Time.timeScale = 0;
-                if (admobsss == false)
+                if (isClearedAdShown == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
@@ -1455,12 +1455,12 @@ public class InGameBank : MonoBehaviour
 
         // The WAVE 1 banner fires when both death counters are 0 and the flag is false. The flag
         // then goes true, so the banner plays once until the flag is cleared again.
-        if ((CharacterDamage.death_counter == 0 && isWavesBool == false) && (TacticalAI.HealthScript.death_counter == 0 && isWavesBool == false))
+        if ((CharacterDamage.death_counter == 0 && isWaveOneShown == false) && (TacticalAI.HealthScript.death_counter == 0 && isWaveOneShown == false))
         {
             wave_text.gameObject.SetActive(true);
             wave_text.text = "WAVE 1";
             wave_text.gameObject.GetComponent<Animator>().SetTrigger("waves");
-            isWavesBool = true;
+            isWaveOneShown = true;
         }
 
         // This runs every frame while the banner is visible, so one hide is queued per frame. The
@@ -1475,12 +1475,12 @@ public class InGameBank : MonoBehaviour
         // The WAVE 2 banner fires on the frame either counter reaches exactly 4. It clears the
         // flag, so if a counter is still or again at 0, WAVE 1 can fire once more. The value 4 is
         // the only wave threshold here.
-        if ((CharacterDamage.death_counter == 4 && isWavesBool == true) || (TacticalAI.HealthScript.death_counter == 4 && isWavesBool == true))
+        if ((CharacterDamage.death_counter == 4 && isWaveOneShown == true) || (TacticalAI.HealthScript.death_counter == 4 && isWaveOneShown == true))
         {
             wave_text.gameObject.SetActive(true);
             wave_text.gameObject.GetComponent<Animator>().SetTrigger("waves");
             wave_text.text = "WAVE 2";
-            isWavesBool = false;
+            isWaveOneShown = false;
         }
     }
     /// <summary>

@@ -15,7 +15,7 @@ public class InGameBuilding : MonoBehaviour
     public GameObject Host_bomb_bk;
     public GameObject desc_text;
     public Text des_text;
-    bool isWavesBool;
+    bool isWaveOneShown;
     public Text wave_text;
     public GameObject Next_hostage;
     public GameObject Next_bomb;
@@ -48,8 +48,8 @@ public class InGameBuilding : MonoBehaviour
     public Text Level_no;
     public int scores;
 
-    bool adsss;
-    bool admobsss;
+    bool isFailAdShown;
+    bool isClearedAdShown;
 
     public Text killed_enemy_p;
     public Text head_shots_p;
@@ -108,7 +108,7 @@ public class InGameBuilding : MonoBehaviour
     /// </summary>
     void Start()
     {
-        isWavesBool = false;
+        isWaveOneShown = false;
 
         // Any value other than "YES", including a missing key, selects the dynamic joystick.
         if (PlayerPrefs.GetString("joyS") == "YES")
@@ -132,8 +132,8 @@ public class InGameBuilding : MonoBehaviour
         Next_levelMode.SetActive(false);
         Next_ZombiesMode.SetActive(false);
         Pause_dialog.SetActive(false);
-        admobsss = false;
-        adsss = false;
+        isClearedAdShown = false;
+        isFailAdShown = false;
         CharacterDamage.death_counter = 0;
         TacticalAI.HealthScript.death_counter = 0;
         // Writes the inspector value of scores into the "scores" pref each time the scene starts.
@@ -929,12 +929,12 @@ public class InGameBuilding : MonoBehaviour
         // flag stays set, and the restart button matching the current mode is shown.
         if (DisplayTimer.isGameOver)
         {
-            // adsss is only set here and in Start, so the failure ad plays at most once per scene
+            // isFailAdShown is only set here and in Start, so the failure ad plays at most once per scene
             // load, even across in-place restarts.
-            if (adsss == false)
+            if (isFailAdShown == false)
             {
                 AdsManager.Instance.LevelFailleddd();
-                adsss = true;
+                isFailAdShown = true;
             }
             killed_enemy.text = "Killed: " + TacticalAI.HealthScript.death_counter;
             head_shots.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
@@ -1002,12 +1002,12 @@ public class InGameBuilding : MonoBehaviour
                 NewBombTrigger.bomb_Counter = 0;
                
                 Time.timeScale = 0;
-                // admobsss is never reset by the Next_* methods, so the completion ad plays only
+                // isClearedAdShown is never reset by the Next_* methods, so the completion ad plays only
                 // for the first level cleared after the scene loads.
-                if (admobsss == false)
+                if (isClearedAdShown == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
@@ -1038,10 +1038,10 @@ public class InGameBuilding : MonoBehaviour
                
 
                 Time.timeScale = 0;
-                if (admobsss == false)
+                if (isClearedAdShown == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
@@ -1068,10 +1068,10 @@ public class InGameBuilding : MonoBehaviour
                 overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 Time.timeScale = 0;
-                if (admobsss == false)
+                if (isClearedAdShown == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
@@ -1097,22 +1097,22 @@ public class InGameBuilding : MonoBehaviour
                 overall_timing2.text = "Timing:" + DisplayTimer.timing + " Minutes";
                 Dialog_Cleared.SetActive(true);
                 Time.timeScale = 0;
-                if (admobsss == false)
+                if (isClearedAdShown == false)
                 {
                     AdsManager.Instance.LevelCompleteee();
-                    admobsss = true;
+                    isClearedAdShown = true;
                 }
             }
         }
 
         // WAVE 1 shows once the flag is false and both kill counters are zero. Setting the flag
         // stops it from firing again every frame.
-        if ((CharacterDamage.death_counter == 0) && isWavesBool == false && (TacticalAI.HealthScript.death_counter == 0) && isWavesBool == false)
+        if ((CharacterDamage.death_counter == 0) && isWaveOneShown == false && (TacticalAI.HealthScript.death_counter == 0) && isWaveOneShown == false)
         {
             wave_text.gameObject.SetActive(true);
             wave_text.text = "WAVE 1";
             wave_text.gameObject.GetComponent<Animator>().SetTrigger("waves");
-            isWavesBool = true;
+            isWaveOneShown = true;
         }
 
         // While the banner is active, a new hide call is queued every frame, 12 seconds ahead. The
@@ -1127,12 +1127,12 @@ public class InGameBuilding : MonoBehaviour
 
         // WAVE 2 fires when either counter reaches exactly 4 while the flag is true. Clearing the
         // flag here stops a repeat, and wave 1 can only fire again once a counter drops back to 0.
-        if ((CharacterDamage.death_counter == 4) && isWavesBool == true || (TacticalAI.HealthScript.death_counter == 4) && isWavesBool == true)
+        if ((CharacterDamage.death_counter == 4) && isWaveOneShown == true || (TacticalAI.HealthScript.death_counter == 4) && isWaveOneShown == true)
         {
             wave_text.gameObject.SetActive(true);
             wave_text.gameObject.GetComponent<Animator>().SetTrigger("waves");
             wave_text.text = "WAVE 2";
-            isWavesBool = false;
+            isWaveOneShown = false;
         }
     }
     void TextFlae()
