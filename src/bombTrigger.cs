@@ -1,11 +1,11 @@
 using UnityEngine;
 
 /// <summary>
-/// Static fields, so Flesh_Counter keeps counting across instances and scene loads; this class
+/// Static fields, so Metal_Counter keeps counting across instances and scene loads; this class
 /// never resets it.
 /// </summary>
 public class bombTrigger : MonoBehaviour {
-public static int Flesh_Counter;
+public static int Metal_Counter;
 public static bool isBombPicked;
 	// Use this for initialization
 	void Start () {
@@ -30,7 +30,7 @@ void OnTriggerEnter(Collider other)
 
 		if (other.tag == "Metal")
 		           {
-			Flesh_Counter++ ;
+			Metal_Counter++ ;
 			print ("Follow mw Robot");
 			
 			

@@ -103,12 +103,12 @@ public class EngineJobTests : SceneTest
         bomb.AddComponent<BoxCollider>().tag = "bomb";
         GameObject robot = new GameObject("robot");
         robot.AddComponent<CapsuleCollider>().tag = "Metal";
-        int before = bombTrigger.Flesh_Counter;
+        int before = bombTrigger.Metal_Counter;
 
         trigger.gameObject.SendMessage("OnTriggerEnter", bomb.GetComponent<Collider>());
         trigger.gameObject.SendMessage("OnTriggerEnter", robot.GetComponent<Collider>());
         Assert.True(bomb);
-        Assert.Equal(before + 1, bombTrigger.Flesh_Counter);
+        Assert.Equal(before + 1, bombTrigger.Metal_Counter);
         EngineHost.Frames(7);
         Assert.False(bomb);
         Assert.True(robot);
