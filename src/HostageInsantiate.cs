@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class HostageInsantiate : MonoBehaviour {
 public static int SpawnCount;
-public static int total_bombs;
+public static int total_hostages;
 
 public GameObject[] SpawnPosition;
 public GameObject Enemy;
@@ -14,7 +14,7 @@ void Start () {
 
 
 
-	total_bombs = SpawnCount; 
+	total_hostages = SpawnCount; 
 
 }
 	

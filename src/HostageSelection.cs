@@ -267,7 +267,7 @@ public class HostageSelection : MonoBehaviour {
 		}
 
 		// These must be set before LoadLevel so the new scene reads them on start;
-		// HostageInsantiate.Start, for one, copies SpawnCount into total_bombs.
+		// HostageInsantiate.Start, for one, copies SpawnCount into total_hostages.
 		InsantiateAiS.SpawnCount = 2;
 		DisplayTimer.minutes = 2;
 		level_loading.SetActive(true);

@@ -130,86 +130,86 @@ public class InGame : MonoBehaviour
         // matching block wins. Level 1 has its own "== 1" block with the level list's L1 values.
         if ( managerSelection.level == 1)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if ( managerSelection.level >= 2)
         {
-            // total_bombs and SpawnCount are set together so that the kill target shown and
+            // total_enemies and SpawnCount are set together so that the kill target shown and
             // checked in Update matches the number spawned. Example: level 4 sets both to 5 with a
             // 4-minute timer.
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             // another_timing and minutes get the same value, so both timer fields restart from one
             // duration.
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if ( managerSelection.level >= 3)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3.0f;
         }
         if ( managerSelection.level >= 4)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
         if ( managerSelection.level >= 5)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if ( managerSelection.level >= 6)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if ( managerSelection.level >= 7)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if ( managerSelection.level >= 8)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6.0f;
         }
         // Level 9 has no tier of its own at this point; it falls through to the level 8 values
         // until the "== 9" check at the end overrides it.
         if (  managerSelection.level >= 10)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8.0f;
         }
         if (  managerSelection.level >= 11)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8.0f;
         }
         if (  managerSelection.level >= 12)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7.0f;
         }
         if ( managerSelection.level >= 13)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 3.0f;
         }
         if (  managerSelection.level >= 14)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if ( managerSelection.level >= 15)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
         // This check runs last so that level 9 alone ends with 9 enemies and 5 minutes, after the
         // ">= 8" tier has set it.
         if ( managerSelection.level == 9)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         // timeScale was set to 0 when the game-over dialog appeared. It has to go back to 1 or the
@@ -232,42 +232,42 @@ public class InGame : MonoBehaviour
         // writes the zombie spawner's counts.
         if (ZombieMap1.level == 1)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 2;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if (ZombieMap1.level >= 2)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if (ZombieMap1.level >= 3)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 4;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3.0f;
         }
         if (ZombieMap1.level >= 4)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 5;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
         if (ZombieMap1.level >= 5)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 6;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if (ZombieMap1.level >= 6)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 7;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if (ZombieMap1.level >= 7)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 8;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if (ZombieMap1.level >= 8)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6.0f;
         }
        
@@ -275,38 +275,38 @@ public class InGame : MonoBehaviour
 
         if (ZombieMap1.level >= 10)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 10;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8.0f;
         }
         if (ZombieMap1.level >= 11)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8.0f;
         }
         if (ZombieMap1.level >= 12)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7.0f;
         }
         if (ZombieMap1.level >= 13)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 12;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3.0f;
         }
         if (ZombieMap1.level >= 14)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 13;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if (ZombieMap1.level >= 15)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
         // This comes last, so zombie level 9 ends at 9 zombies and 5 minutes.
         if (ZombieMap1.level == 9)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
 
@@ -327,94 +327,94 @@ public class InGame : MonoBehaviour
         // must be reached before Update shows the cleared dialog.
         if ( HostageSelection.level == 1)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if ( HostageSelection.level >= 2)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if ( HostageSelection.level >= 3)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3.0f;
         }
         if ( HostageSelection.level >= 4)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
         if ( HostageSelection.level >= 5)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if ( HostageSelection.level >= 6)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if ( HostageSelection.level >= 7)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if ( HostageSelection.level >= 8)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6.0f;
         }
        if (  HostageSelection.level >= 10)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8.0f;
         }
         if (  HostageSelection.level >= 11)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8.0f;
         }
         if (  HostageSelection.level >= 12)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7.0f;
         }
         if ( HostageSelection.level >= 13)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes =  3.0f;
         }
         if (  HostageSelection.level >= 14)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if ( HostageSelection.level >= 15)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
         // This is the last override, so level 9 ends at 5 hostages, 9 enemies and 5
         // minutes.
         if ( HostageSelection.level == 9)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
 		Time.timeScale = 1.0f;
@@ -436,85 +436,85 @@ public class InGame : MonoBehaviour
         if ( BombSelection.level == 1)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if ( BombSelection.level >= 2)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if ( BombSelection.level >= 3)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3.0f;
         }
         if ( BombSelection.level >= 4)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
         if ( BombSelection.level >= 5)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if ( BombSelection.level >= 6)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if ( BombSelection.level >= 7)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if ( BombSelection.level >= 8)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6.0f;
         }
         if (  BombSelection.level >= 10)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8.0f;
         }
         if (  BombSelection.level >= 11)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8.0f;
         }
         if (  BombSelection.level >= 12)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7.0f;
         }
         if ( BombSelection.level >= 13)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes =  3.0f;
         }
         if (  BombSelection.level >= 14)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if ( BombSelection.level >= 15)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
         // Like the other tables, this final check pins level 9 to 5 bombs, 9 enemies
@@ -522,7 +522,7 @@ public class InGame : MonoBehaviour
         if ( BombSelection.level == 9)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
 			
@@ -604,37 +604,37 @@ public class InGame : MonoBehaviour
         TacticalAI.HealthScript.death_counter = 0;
         if (managerSelection.level >= 2)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if (managerSelection.level >= 3)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3.0f;
         }
         if (managerSelection.level >= 4)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
         if (managerSelection.level >= 5)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if (managerSelection.level >= 6)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if (managerSelection.level >= 7)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if (managerSelection.level >= 8)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6.0f;
         }
         
@@ -642,37 +642,37 @@ public class InGame : MonoBehaviour
  
         if (managerSelection.level >= 10)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8.0f;
         }
         if (managerSelection.level >= 11)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8.0f;
         }
         if (managerSelection.level >= 12)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7.0f;
         }
         if (managerSelection.level >= 13)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3.0f;
         }
         if (managerSelection.level >= 14)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if (managerSelection.level >= 15)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
         if (managerSelection.level == 9)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         // Unpause before hiding the dialog. The objective text is hidden 7 seconds later by
@@ -681,9 +681,9 @@ public class InGame : MonoBehaviour
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
-        // The text reads total_bombs after the table has run, so it shows the final overridden
+        // The text reads total_enemies after the table has run, so it shows the final overridden
         // target.
-        des_text.text = "Kill " + InsantiateAiS.total_bombs + " Enemy";
+        des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy";
         Invoke("calltoext", 7f);
 
     }
@@ -711,37 +711,37 @@ public class InGame : MonoBehaviour
 
         if (ZombieMap1.level >= 2)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 3;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 2.0f;
         }
         if (ZombieMap1.level >= 3)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 4;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 4;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 3.0f;
         }
         if (ZombieMap1.level >= 4)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 5;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 5;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 4.0f;
         }
         if (ZombieMap1.level >= 5)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 6;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 6;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 5.0f;
         }
         if (ZombieMap1.level >= 6)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 7;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 7;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 5.0f;
         }
         if (ZombieMap1.level >= 7)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 8;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 8;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 5.0f;
         }
         if (ZombieMap1.level >= 8)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 6.0f;
         }
        
@@ -749,44 +749,44 @@ public class InGame : MonoBehaviour
 
         if (ZombieMap1.level >= 10)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 10;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 10;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 8.0f;
         }
         if (ZombieMap1.level >= 11)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8.0f;
         }
         if (ZombieMap1.level >= 12)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7.0f;
         }
         if (ZombieMap1.level >= 13)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 12;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3.0f;
         }
         if (ZombieMap1.level >= 14)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 13;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 13;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 2.0f;
         }
         if (ZombieMap1.level >= 15)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 4.0f;
         }
         if (ZombieMap1.level == 9)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 5.0f;
         }
         Time.timeScale = 1.0f;
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
-        // This reads SpawnCount, which always equals total_bombs here because both are set in each
+        // This reads SpawnCount, which always equals total_zombies here because both are set in each
         // tier.
         des_text.text = "Kill " + InsantiateAiZombies.SpawnCount + " Zombies";
         Invoke("calltoext", 7f);
@@ -814,94 +814,94 @@ public class InGame : MonoBehaviour
         TacticalAI.HealthScript.death_counter = 0;
         if (HostageSelection.level >= 2)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 2.0f;
         }
         if (HostageSelection.level >= 3)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3.0f;
         }
         if (HostageSelection.level >= 4)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 4.0f;
         }
         if (HostageSelection.level >= 5)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 5.0f;
         }
         if (HostageSelection.level >= 6)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 5.0f;
         }
         if (HostageSelection.level >= 7)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 5.0f;
         }
         if (HostageSelection.level >= 8)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 6.0f;
         }
       
         if (HostageSelection.level >= 10)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 8.0f;
         }
         if (HostageSelection.level >= 11)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing =  DisplayTimer.minutes =  8.0f;
         }
         if (HostageSelection.level >= 12)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing =  DisplayTimer.minutes =  7.0f;
         }
         if (HostageSelection.level >= 13)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 3.0f;
         }
         if (HostageSelection.level >= 14)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 2.0f;
         }
         if (HostageSelection.level >= 15)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 4.0f;
         }
         if (HostageSelection.level == 9)
         {
-            HostageInsantiate.total_bombs =  HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages =  HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 5.0f;
         }
         Time.timeScale = 1.0f;
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
-        des_text.text = "Kill " + InsantiateAiS.total_bombs + " Enemy and take rescue of  " + HostageInsantiate.SpawnCount +" Hostage";
+        des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and take rescue of  " + HostageInsantiate.SpawnCount +" Hostage";
         Invoke("calltoext", 7f);
 
 
@@ -936,86 +936,86 @@ public class InGame : MonoBehaviour
         if (BombSelection.level >= 2)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2.0f;
         }
         if (BombSelection.level >= 3)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 3.0f;
         }
         if (BombSelection.level >= 4)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 4.0f;
         }
         if (BombSelection.level >= 5)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 5.0f;
         }
         if (BombSelection.level >= 6)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
         if (BombSelection.level >= 7)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 5.0f;
         }
         if (BombSelection.level >= 8)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6.0f;
         }
        
         if (BombSelection.level >= 10)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 8.0f;
         }
         if (BombSelection.level >= 11)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 8.0f;
         }
         if (BombSelection.level >= 12)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7.0f;
         }
         if (BombSelection.level >= 13)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3.0f;
         }
         if (BombSelection.level >= 14)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing =  DisplayTimer.minutes = 2.0f;
         }
         if (BombSelection.level >= 15)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4.0f;
         }
         if (BombSelection.level == 9)
         {
             bombsInsantiate.total_bombs =  bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5.0f;
         }
 
@@ -1024,7 +1024,7 @@ public class InGame : MonoBehaviour
         Time.timeScale = 1.0f;
         desc_text.SetActive(true);
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
-        des_text.text = "Kill " + InsantiateAiS.total_bombs + " Enemy and defuse " + bombsInsantiate.SpawnCount + " bombs";
+        des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and defuse " + bombsInsantiate.SpawnCount + " bombs";
         Invoke("calltoext", 7f);
 
     }
@@ -1044,7 +1044,7 @@ public class InGame : MonoBehaviour
             INSATIATEAIS.enabled = false;
             // Copies the zombie spawn count into the kill target so that the "x/y" counter matches
             // from the first frame.
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount;
 		} else
 {
             INSATIATEAIS.enabled = true;
@@ -1074,14 +1074,14 @@ public class InGame : MonoBehaviour
         coinz.text = "" + PlayerPrefs.GetInt("coins");
         if (MissionSelect.iszombies)
         {
-            death_text.text = CharacterDamage.death_counter + "/" + InsantiateAiZombies.total_bombs;
+            death_text.text = CharacterDamage.death_counter + "/" + InsantiateAiZombies.total_zombies;
         }
 
         else
         {
             
 
-            death_text.text = TacticalAI.HealthScript.death_counter + "/" + InsantiateAiS.total_bombs;
+            death_text.text = TacticalAI.HealthScript.death_counter + "/" + InsantiateAiS.total_enemies;
 
         }
         // isGameOver is set outside this class. While it stays true the dialog and stats are
@@ -1147,7 +1147,7 @@ public class InGame : MonoBehaviour
             hosatgaeins.enabled = false;
             // A bomb level is cleared only when both targets are met exactly. The equality test
             // would miss a counter that went past its target.
-            if (InsantiateAiS.total_bombs == TacticalAI.HealthScript.death_counter && bombsInsantiate.total_bombs == NewBombTrigger.bomb_Counter)
+            if (InsantiateAiS.total_enemies == TacticalAI.HealthScript.death_counter && bombsInsantiate.total_bombs == NewBombTrigger.bomb_Counter)
             {
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
@@ -1179,11 +1179,11 @@ public class InGame : MonoBehaviour
             Next_levelMode.SetActive(false);
             Next_ZombiesMode.SetActive(false);
             insazombies.enabled = false;
-            bumbs_counter.text = "" + NewRescueHostage.hostage_counter + "/" + HostageInsantiate.total_bombs;
+            bumbs_counter.text = "" + NewRescueHostage.hostage_counter + "/" + HostageInsantiate.total_hostages;
             both_image_bomb_hostage.GetComponent<Image>().sprite = hostage_image;
             hosatgaeins.enabled = true;
             bombsinstiate.enabled = false;
-            if (InsantiateAiS.total_bombs == TacticalAI.HealthScript.death_counter && HostageInsantiate.total_bombs == NewRescueHostage.hostage_counter)
+            if (InsantiateAiS.total_enemies == TacticalAI.HealthScript.death_counter && HostageInsantiate.total_hostages == NewRescueHostage.hostage_counter)
             {
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
@@ -1217,7 +1217,7 @@ public class InGame : MonoBehaviour
             insazombies.enabled = false;
             // In level mode the win depends only on the kill count matching the spawned enemy
             // count.
-            if (InsantiateAiS.total_bombs == TacticalAI.HealthScript.death_counter)
+            if (InsantiateAiS.total_enemies == TacticalAI.HealthScript.death_counter)
             {
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
@@ -1248,7 +1248,7 @@ public class InGame : MonoBehaviour
             bombsinstiate.enabled = false;
             // Zombie wins are counted with CharacterDamage.death_counter, not the TacticalAI
             // counter the other modes use.
-            if (InsantiateAiZombies.total_bombs == CharacterDamage.death_counter)
+            if (InsantiateAiZombies.total_zombies == CharacterDamage.death_counter)
             {
                 killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;

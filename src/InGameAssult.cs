@@ -141,69 +141,69 @@ public class InGameAssult : MonoBehaviour {
         HealthScript.death_counter = 0;
 
         if (LevelModeAssult.level == 1) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (LevelModeAssult.level >= 2) {
-            // total_bombs and SpawnCount get the same value, because Update compares total_bombs
+            // total_enemies and SpawnCount get the same value, because Update compares total_enemies
             // with the kill counter to decide the level is cleared.
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (LevelModeAssult.level >= 3) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (LevelModeAssult.level >= 4) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
 
         }
         if (LevelModeAssult.level >= 5) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (LevelModeAssult.level >= 6) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (LevelModeAssult.level >= 7) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (LevelModeAssult.level >= 8) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6f;
         }
         if (LevelModeAssult.level >= 10) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (LevelModeAssult.level >= 11) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (LevelModeAssult.level >= 12) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7f;
         }
         if (LevelModeAssult.level >= 13) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (LevelModeAssult.level >= 14) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (LevelModeAssult.level >= 15) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
         }
         // Level 9 passes the ">= 8" check, which gives 9 enemies and 6 minutes, and fails ">= 10".
         // This exact-match override then lowers its time to 5 minutes. It has to stay after the
         // cascade or the cascade would overwrite it.
         if (LevelModeAssult.level == 9) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         // timeScale must go back to 1 here. The game-over path froze it at 0, and nothing in the
@@ -221,64 +221,64 @@ public class InGameAssult : MonoBehaviour {
         CharacterDamage.death_counter = 0;
 
         if (ZombieSelectionAssult.level == 1) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 2;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (ZombieSelectionAssult.level >= 2) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (ZombieSelectionAssult.level >= 3) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 4;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (ZombieSelectionAssult.level >= 4) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 5;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
 
         }
         if (ZombieSelectionAssult.level >= 5) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 6;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (ZombieSelectionAssult.level >= 6) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 7;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (ZombieSelectionAssult.level >= 7) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 8;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (ZombieSelectionAssult.level >= 8) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6f;
         }
         if (ZombieSelectionAssult.level >= 10) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 10;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (ZombieSelectionAssult.level >= 11) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (ZombieSelectionAssult.level >= 12) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7f;
         }
         if (ZombieSelectionAssult.level >= 13) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 12;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (ZombieSelectionAssult.level >= 14) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 13;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (ZombieSelectionAssult.level >= 15) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
         }
         if (ZombieSelectionAssult.level == 9) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         Time.timeScale = 1f;
@@ -297,79 +297,79 @@ public class InGameAssult : MonoBehaviour {
 
 
         if (HostageSelectionAssult.level == 1) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (HostageSelectionAssult.level >= 2) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (HostageSelectionAssult.level >= 3) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (HostageSelectionAssult.level >= 4) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
 
         }
         if (HostageSelectionAssult.level >= 5) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (HostageSelectionAssult.level >= 6) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (HostageSelectionAssult.level >= 7) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (HostageSelectionAssult.level >= 8) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6f;
         }
         if (HostageSelectionAssult.level >= 10) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (HostageSelectionAssult.level >= 11) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (HostageSelectionAssult.level >= 12) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7f;
         }
         if (HostageSelectionAssult.level >= 13) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (HostageSelectionAssult.level >= 14) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (HostageSelectionAssult.level >= 15) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
         }
         if (HostageSelectionAssult.level == 9) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         Time.timeScale = 1f;
@@ -387,79 +387,79 @@ public class InGameAssult : MonoBehaviour {
 
         if (BombSelectionAssult.level == 1) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (BombSelectionAssult.level >= 2) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (BombSelectionAssult.level >= 3) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (BombSelectionAssult.level >= 4) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
 
         }
         if (BombSelectionAssult.level >= 5) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (BombSelectionAssult.level >= 6) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
 
         }
         if (BombSelectionAssult.level >= 7) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (BombSelectionAssult.level >= 8) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6f;
         }
         if (BombSelectionAssult.level >= 10) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (BombSelectionAssult.level >= 11) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (BombSelectionAssult.level >= 12) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7f;
         }
         if (BombSelectionAssult.level >= 13) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (BombSelectionAssult.level >= 14) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (BombSelectionAssult.level >= 15) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
         }
         if (BombSelectionAssult.level == 9) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
 
@@ -532,60 +532,60 @@ public class InGameAssult : MonoBehaviour {
         // The level was already incremented above, so this table picks the counts for the level
         // about to be played, not the one just cleared.
         if (LevelModeAssult.level >= 2) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (LevelModeAssult.level >= 3) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (LevelModeAssult.level >= 4) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
 
         }
         if (LevelModeAssult.level >= 5) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (LevelModeAssult.level >= 6) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (LevelModeAssult.level >= 7) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (LevelModeAssult.level >= 8) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6f;
         }
         if (LevelModeAssult.level >= 10) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (LevelModeAssult.level >= 11) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (LevelModeAssult.level >= 12) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7f;
         }
         if (LevelModeAssult.level >= 13) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (LevelModeAssult.level >= 14) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (LevelModeAssult.level >= 15) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
         }
         if (LevelModeAssult.level == 9) {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
 
@@ -594,9 +594,9 @@ public class InGameAssult : MonoBehaviour {
         desc_text.SetActive(true);
 
         // The briefing banner is animated in and then hidden by calltoext after 7 seconds. It
-        // reads total_bombs after the table has set it, so the text matches the new level.
+        // reads total_enemies after the table has set it, so the text matches the new level.
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
-        des_text.text = "Kill " + InsantiateAiS.total_bombs + " Enemy";
+        des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy";
         Invoke("calltoext", 7f);
     }
 
@@ -618,60 +618,60 @@ public class InGameAssult : MonoBehaviour {
         CharacterDamage.death_counter = 0;
 
         if (ZombieSelectionAssult.level >= 2) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (ZombieSelectionAssult.level >= 3) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 4;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (ZombieSelectionAssult.level >= 4) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 5;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
 
         }
         if (ZombieSelectionAssult.level >= 5) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 6;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (ZombieSelectionAssult.level >= 6) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 7;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (ZombieSelectionAssult.level >= 7) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 8;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (ZombieSelectionAssult.level >= 8) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6f;
         }
         if (ZombieSelectionAssult.level >= 10) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 10;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (ZombieSelectionAssult.level >= 11) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (ZombieSelectionAssult.level >= 12) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7f;
         }
         if (ZombieSelectionAssult.level >= 13) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 12;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (ZombieSelectionAssult.level >= 14) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 13;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (ZombieSelectionAssult.level >= 15) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
         }
         if (ZombieSelectionAssult.level == 9) {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         Time.timeScale = 1f;
@@ -679,7 +679,7 @@ public class InGameAssult : MonoBehaviour {
         desc_text.SetActive(true);
 
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
-        // The zombie briefing reads SpawnCount, but the table keeps it equal to total_bombs, so
+        // The zombie briefing reads SpawnCount, but the table keeps it equal to total_zombies, so
         // the number shown is the kill target.
         des_text.text = "Kill " + InsantiateAiZombies.SpawnCount + " Zombies";
         Invoke("calltoext", 7f);
@@ -705,81 +705,81 @@ public class InGameAssult : MonoBehaviour {
         HealthScript.death_counter = 0;
 
         if (HostageSelectionAssult.level >= 2) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (HostageSelectionAssult.level >= 3) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (HostageSelectionAssult.level >= 4) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
 
         }
         if (HostageSelectionAssult.level >= 5) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (HostageSelectionAssult.level >= 6) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (HostageSelectionAssult.level >= 7) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (HostageSelectionAssult.level >= 8) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6f;
         }
         if (HostageSelectionAssult.level >= 10) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (HostageSelectionAssult.level >= 11) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (HostageSelectionAssult.level >= 12) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7f;
         }
         if (HostageSelectionAssult.level >= 13) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (HostageSelectionAssult.level >= 14) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (HostageSelectionAssult.level >= 15) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
         }
         if (HostageSelectionAssult.level == 9) {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         Time.timeScale = 1f;
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
-        des_text.text = "Kill " + InsantiateAiS.total_bombs + " Enemy and take rescue of  " + HostageInsantiate.SpawnCount + " Hostage";
+        des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and take rescue of  " + HostageInsantiate.SpawnCount + " Hostage";
         Invoke("calltoext", 7f);
     }
     void calltoext() {
@@ -804,74 +804,74 @@ public class InGameAssult : MonoBehaviour {
 
         if (BombSelectionAssult.level >= 2) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (BombSelectionAssult.level >= 3) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (BombSelectionAssult.level >= 4) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
 
         }
         if (BombSelectionAssult.level >= 5) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (BombSelectionAssult.level >= 6) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
 
         }
         if (BombSelectionAssult.level >= 7) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         if (BombSelectionAssult.level >= 8) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6f;
         }
         if (BombSelectionAssult.level >= 10) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (BombSelectionAssult.level >= 11) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8f;
         }
         if (BombSelectionAssult.level >= 12) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7f;
         }
         if (BombSelectionAssult.level >= 13) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3f;
         }
         if (BombSelectionAssult.level >= 14) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2f;
         }
         if (BombSelectionAssult.level >= 15) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4f;
         }
         if (BombSelectionAssult.level == 9) {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5f;
         }
         Dialog_Cleared.SetActive(false);
@@ -880,7 +880,7 @@ public class InGameAssult : MonoBehaviour {
         desc_text.SetActive(true);
 
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
-        des_text.text = "Kill " + InsantiateAiS.total_bombs + " Enemy and defuse " + bombsInsantiate.SpawnCount + " bombs";
+        des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and defuse " + bombsInsantiate.SpawnCount + " bombs";
         Invoke("calltoext", 7f);
     }
 
@@ -898,7 +898,7 @@ public class InGameAssult : MonoBehaviour {
     void Awake() {
         if (MissionSelectAssult.iszombies) {
             INSATIATEAIS.enabled = false;
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount;
         }
         else {
             INSATIATEAIS.enabled = true;
@@ -926,10 +926,10 @@ public class InGameAssult : MonoBehaviour {
         // Zombie kills are counted by CharacterDamage and all other kills by HealthScript, so the
         // HUD reads whichever counter the active mode advances.
         if (MissionSelectAssult.iszombies) {
-            death_text.text = CharacterDamage.death_counter + "/" + InsantiateAiZombies.total_bombs;
+            death_text.text = CharacterDamage.death_counter + "/" + InsantiateAiZombies.total_zombies;
         }
         else {
-            death_text.text = HealthScript.death_counter + "/" + InsantiateAiS.total_bombs;
+            death_text.text = HealthScript.death_counter + "/" + InsantiateAiS.total_enemies;
         }
         // isGameOver stays true until a Restart clears it. The isFailAdShown flag keeps the failure ad to
         // one call while this block repeats every frame.
@@ -987,7 +987,7 @@ public class InGameAssult : MonoBehaviour {
             hosatgaeins.enabled = false;
             // Cleared requires both targets at once: every enemy killed and every bomb defused.
             // Equality is used, so counts past the target do not clear the level.
-            if (InsantiateAiS.total_bombs == HealthScript.death_counter && bombsInsantiate.total_bombs == NewBombTrigger.bomb_Counter) {
+            if (InsantiateAiS.total_enemies == HealthScript.death_counter && bombsInsantiate.total_bombs == NewBombTrigger.bomb_Counter) {
                 killed_enemy2.text = "Killed: " + HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + HealthScript.Body_shots_counter;
@@ -1012,12 +1012,12 @@ public class InGameAssult : MonoBehaviour {
             Next_levelMode.SetActive(false);
             Next_ZombiesMode.SetActive(false);
             insazombies.enabled = false;
-            bumbs_counter.text = string.Empty + NewRescueHostage.hostage_counter + "/" + HostageInsantiate.total_bombs;
+            bumbs_counter.text = string.Empty + NewRescueHostage.hostage_counter + "/" + HostageInsantiate.total_hostages;
             both_image_bomb_hostage.GetComponent<Image>().sprite = hostage_image;
             hosatgaeins.enabled = true;
             bombsinstiate.enabled = false;
             // Hostage clear needs all enemies killed and every hostage rescued.
-            if (InsantiateAiS.total_bombs == HealthScript.death_counter && HostageInsantiate.total_bombs == NewRescueHostage.hostage_counter) {
+            if (InsantiateAiS.total_enemies == HealthScript.death_counter && HostageInsantiate.total_hostages == NewRescueHostage.hostage_counter) {
                 killed_enemy2.text = "Killed: " + HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + HealthScript.Body_shots_counter;
@@ -1045,7 +1045,7 @@ public class InGameAssult : MonoBehaviour {
             insazombies.enabled = false;
             // Level mode clears as soon as the kill count equals the target. The dialog is
             // re-shown every frame while that holds, and only the ad is guarded.
-            if (InsantiateAiS.total_bombs == HealthScript.death_counter) {
+            if (InsantiateAiS.total_enemies == HealthScript.death_counter) {
                 killed_enemy2.text = "Killed: " + HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + HealthScript.Body_shots_counter;
@@ -1071,7 +1071,7 @@ public class InGameAssult : MonoBehaviour {
             hosatgaeins.enabled = false;
             bombsinstiate.enabled = false;
             // Zombie clear compares against CharacterDamage, the counter the zombie mode uses.
-            if (InsantiateAiZombies.total_bombs == CharacterDamage.death_counter) {
+            if (InsantiateAiZombies.total_zombies == CharacterDamage.death_counter) {
                 killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
                 head_shots2.text = "Head Shots:" + HealthScript.head_shots_counter;
                 body_shots2.text = "Body Shots:" + HealthScript.Body_shots_counter;

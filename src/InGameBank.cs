@@ -144,14 +144,14 @@ public class InGameBank : MonoBehaviour
         // minutes. Level 1 has its own block with 2 enemies and 2 minutes.
         if (LevelModeJungle.level == 1)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (LevelModeJungle.level >= 2)
         {
-            // total_bombs is the kill target checked in Update and SpawnCount is the spawn number.
+            // total_enemies is the kill target checked in Update and SpawnCount is the spawn number.
             // They are always assigned the same value so the level can be finished.
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             // another_timing and minutes are always set together here, so both timer fields start
             // from the same minute count.
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
@@ -159,82 +159,82 @@ public class InGameBank : MonoBehaviour
 
         if (LevelModeJungle.level >= 3)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
 
         if (LevelModeJungle.level >= 4)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
 
         if (LevelModeJungle.level >= 5)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (LevelModeJungle.level >= 6)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (LevelModeJungle.level >= 7)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (LevelModeJungle.level >= 8)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6;
 
         }
         if (LevelModeJungle.level >= 10)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (LevelModeJungle.level >= 11)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (LevelModeJungle.level >= 12)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7;
 
         }
         if (LevelModeJungle.level >= 13)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
         if (LevelModeJungle.level >= 14)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
 
         }
         if (LevelModeJungle.level >= 15)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
         // Being last, this block overrides the results of every earlier block for level 9.
         if (LevelModeJungle.level == 9)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
@@ -258,92 +258,92 @@ public class InGameBank : MonoBehaviour
         // zombies and 5 minutes because the level 9 block runs last.
         if (ZombieSelectionJungle.level == 1)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 2;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (ZombieSelectionJungle.level >= 2)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
 
         if (ZombieSelectionJungle.level >= 3)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 4;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
 
         if (ZombieSelectionJungle.level >= 4)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 5;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
 
         if (ZombieSelectionJungle.level >= 5)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 6;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (ZombieSelectionJungle.level >= 6)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 7;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (ZombieSelectionJungle.level >= 7)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 8;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (ZombieSelectionJungle.level >= 8)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6;
 
         }
         if (ZombieSelectionJungle.level >= 10)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 10;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (ZombieSelectionJungle.level >= 11)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (ZombieSelectionJungle.level >= 12)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7;
 
         }
         if (ZombieSelectionJungle.level >= 13)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 12;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
         if (ZombieSelectionJungle.level >= 14)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 13;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
 
         }
         if (ZombieSelectionJungle.level >= 15)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
         if (ZombieSelectionJungle.level == 9)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
@@ -366,107 +366,107 @@ public class InGameBank : MonoBehaviour
         // level 8 gives 4 hostages, 9 enemies and 6 minutes.
         if (HostageSelectionJungle.level == 1)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (HostageSelectionJungle.level >= 2)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
 
         if (HostageSelectionJungle.level >= 3)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
 
         if (HostageSelectionJungle.level >= 4)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
 
         if (HostageSelectionJungle.level >= 5)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (HostageSelectionJungle.level >= 6)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (HostageSelectionJungle.level >= 7)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (HostageSelectionJungle.level >= 8)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6;
 
         }
         if (HostageSelectionJungle.level >= 10)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (HostageSelectionJungle.level >= 11)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (HostageSelectionJungle.level >= 12)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7;
 
         }
         if (HostageSelectionJungle.level >= 13)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
         if (HostageSelectionJungle.level >= 14)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
 
         }
         if (HostageSelectionJungle.level >= 15)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
         if (HostageSelectionJungle.level == 9)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
@@ -490,20 +490,20 @@ public class InGameBank : MonoBehaviour
         if (BombSelectionJungle.level == 1)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (BombSelectionJungle.level >= 2)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
 
         if (BombSelectionJungle.level >= 3)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
@@ -511,7 +511,7 @@ public class InGameBank : MonoBehaviour
         if (BombSelectionJungle.level >= 4)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
@@ -519,77 +519,77 @@ public class InGameBank : MonoBehaviour
         if (BombSelectionJungle.level >= 5)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (BombSelectionJungle.level >= 6)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (BombSelectionJungle.level >= 7)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (BombSelectionJungle.level >= 8)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6;
 
         }
         if (BombSelectionJungle.level >= 10)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (BombSelectionJungle.level >= 11)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (BombSelectionJungle.level >= 12)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7;
 
         }
         if (BombSelectionJungle.level >= 13)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
         if (BombSelectionJungle.level >= 14)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
 
         }
         if (BombSelectionJungle.level >= 15)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
         if (BombSelectionJungle.level == 9)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
@@ -697,87 +697,87 @@ public class InGameBank : MonoBehaviour
         // to be played.
         if (LevelModeJungle.level >= 2)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
 
         if (LevelModeJungle.level >= 3)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
 
         if (LevelModeJungle.level >= 4)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
 
         if (LevelModeJungle.level >= 5)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (LevelModeJungle.level >= 6)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (LevelModeJungle.level >= 7)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (LevelModeJungle.level >= 8)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6;
 
         }
         if (LevelModeJungle.level >= 10)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (LevelModeJungle.level >= 11)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (LevelModeJungle.level >= 12)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7;
 
         }
         if (LevelModeJungle.level >= 13)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
         if (LevelModeJungle.level >= 14)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
 
         }
         if (LevelModeJungle.level >= 15)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
         if (LevelModeJungle.level == 9)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
@@ -789,7 +789,7 @@ public class InGameBank : MonoBehaviour
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
         // The briefing uses the new kill target. It stays visible for 7 seconds, when calltoext
         // hides it.
-        des_text.text = "Kill " + InsantiateAiS.total_bombs + " Enemy";
+        des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy";
         Invoke("calltoext", 7f);
     }
 
@@ -819,87 +819,87 @@ public class InGameBank : MonoBehaviour
 
         if (ZombieSelectionJungle.level >= 2)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
 
         if (ZombieSelectionJungle.level >= 3)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 4;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
 
         if (ZombieSelectionJungle.level >= 4)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 5;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
 
         if (ZombieSelectionJungle.level >= 5)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 6;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (ZombieSelectionJungle.level >= 6)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 7;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (ZombieSelectionJungle.level >= 7)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 8;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (ZombieSelectionJungle.level >= 8)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6;
 
         }
         if (ZombieSelectionJungle.level >= 10)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 10;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (ZombieSelectionJungle.level >= 11)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (ZombieSelectionJungle.level >= 12)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7;
 
         }
         if (ZombieSelectionJungle.level >= 13)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 12;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
         if (ZombieSelectionJungle.level >= 14)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 13;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
 
         }
         if (ZombieSelectionJungle.level >= 15)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
         if (ZombieSelectionJungle.level == 9)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
@@ -909,7 +909,7 @@ public class InGameBank : MonoBehaviour
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
-        // The zombie briefing reads SpawnCount. It always equals total_bombs after the table
+        // The zombie briefing reads SpawnCount. It always equals total_zombies after the table
         // above.
         des_text.text = "Kill " + InsantiateAiZombies.SpawnCount + " Zombies";
         Invoke("calltoext", 7f);
@@ -941,101 +941,101 @@ public class InGameBank : MonoBehaviour
 
         if (HostageSelectionJungle.level >= 2)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
 
         if (HostageSelectionJungle.level >= 3)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
 
         if (HostageSelectionJungle.level >= 4)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
 
         if (HostageSelectionJungle.level >= 5)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (HostageSelectionJungle.level >= 6)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (HostageSelectionJungle.level >= 7)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (HostageSelectionJungle.level >= 8)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6;
 
         }
         if (HostageSelectionJungle.level >= 10)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (HostageSelectionJungle.level >= 11)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (HostageSelectionJungle.level >= 12)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7;
 
         }
         if (HostageSelectionJungle.level >= 13)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
         if (HostageSelectionJungle.level >= 14)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
 
         }
         if (HostageSelectionJungle.level >= 15)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
         if (HostageSelectionJungle.level == 9)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
@@ -1047,7 +1047,7 @@ public class InGameBank : MonoBehaviour
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
         // The briefing text is built after the table runs, so it shows the new level's enemy and
         // hostage counts.
-        des_text.text = "Kill " + InsantiateAiS.total_bombs + " Enemy and take rescue of " +" " + HostageInsantiate.SpawnCount +" Hostage";
+        des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and take rescue of " +" " + HostageInsantiate.SpawnCount +" Hostage";
         Invoke("calltoext", 7f);
     }
 
@@ -1082,14 +1082,14 @@ public class InGameBank : MonoBehaviour
         if (BombSelectionJungle.level >= 2)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
 
         if (BombSelectionJungle.level >= 3)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
@@ -1097,7 +1097,7 @@ public class InGameBank : MonoBehaviour
         if (BombSelectionJungle.level >= 4)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
@@ -1105,77 +1105,77 @@ public class InGameBank : MonoBehaviour
         if (BombSelectionJungle.level >= 5)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (BombSelectionJungle.level >= 6)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (BombSelectionJungle.level >= 7)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
         if (BombSelectionJungle.level >= 8)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6;
 
         }
         if (BombSelectionJungle.level >= 10)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (BombSelectionJungle.level >= 11)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
 
         }
         if (BombSelectionJungle.level >= 12)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7;
 
         }
         if (BombSelectionJungle.level >= 13)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
 
         }
         if (BombSelectionJungle.level >= 14)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
 
         }
         if (BombSelectionJungle.level >= 15)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
 
         }
         if (BombSelectionJungle.level == 9)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
 
         }
@@ -1187,7 +1187,7 @@ public class InGameBank : MonoBehaviour
         desc_text.SetActive(true);
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
         // The briefing shows the new level's enemy target and bomb count.
-        des_text.text = "Kill " + InsantiateAiS.total_bombs + " Enemy and defuse "+bombsInsantiate.SpawnCount  +" bombs";
+        des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and defuse "+bombsInsantiate.SpawnCount  +" bombs";
         Invoke("calltoext", 7f);
     }
     public void Menu()
@@ -1211,7 +1211,7 @@ public class InGameBank : MonoBehaviour
             INSATIATEAIS.enabled = false;
             // The target is read from SpawnCount as it is at this moment. Any value set later by a
             // restart or next-level method overwrites both fields together.
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount;
             
         }
         else
@@ -1250,11 +1250,11 @@ public class InGameBank : MonoBehaviour
         {
             // Zombie missions show kills from CharacterDamage against the zombie target. All other
             // modes use the TacticalAI counter against the regular AI target.
-            death_text.text =  CharacterDamage.death_counter + "/" + InsantiateAiZombies.total_bombs;
+            death_text.text =  CharacterDamage.death_counter + "/" + InsantiateAiZombies.total_zombies;
         }
         else
         {
-            death_text.text = TacticalAI.HealthScript.death_counter + "/" + InsantiateAiS.total_bombs;
+            death_text.text = TacticalAI.HealthScript.death_counter + "/" + InsantiateAiS.total_enemies;
         }
 
         if (DisplayTimer.isGameOver)
@@ -1328,7 +1328,7 @@ public class InGameBank : MonoBehaviour
             // Bomb missions clear only when both counts match exactly: enemies killed equals the
             // AI target and bombs defused equals the bomb target. A counter that overshoots its
             // target never satisfies this check.
-            if (InsantiateAiS.total_bombs == TacticalAI.HealthScript.death_counter && bombsInsantiate.total_bombs == NewBombTrigger.bomb_Counter)
+            if (InsantiateAiS.total_enemies == TacticalAI.HealthScript.death_counter && bombsInsantiate.total_bombs == NewBombTrigger.bomb_Counter)
             {
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
@@ -1360,13 +1360,13 @@ public class InGameBank : MonoBehaviour
             Next_levelMode.SetActive(false);
             Next_ZombiesMode.SetActive(false);
             insazombies.enabled = false;
-            bumbs_counter.text = "" + NewRescueHostage.hostage_counter + "/" + HostageInsantiate.total_bombs;
+            bumbs_counter.text = "" + NewRescueHostage.hostage_counter + "/" + HostageInsantiate.total_hostages;
             both_image_bomb_hostage.GetComponent<Image>().sprite = hostage_image;
             hosatgaeins.enabled = true;
             bombsinstiate.enabled = false;
             // Hostage missions need every hostage rescued and every AI enemy killed. The hostage
             // counter is zeroed right after, which stops this block running again.
-            if (InsantiateAiS.total_bombs == TacticalAI.HealthScript.death_counter && HostageInsantiate.total_bombs == NewRescueHostage.hostage_counter)
+            if (InsantiateAiS.total_enemies == TacticalAI.HealthScript.death_counter && HostageInsantiate.total_hostages == NewRescueHostage.hostage_counter)
             {
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
@@ -1401,7 +1401,7 @@ public class InGameBank : MonoBehaviour
             // Level mode has no objective counter, so the clear depends only on the kill count.
             // Nothing resets the count here, so the dialog is re-activated every frame until Next
             // or a restart zeroes the counter.
-            if (InsantiateAiS.total_bombs == TacticalAI.HealthScript.death_counter)
+            if (InsantiateAiS.total_enemies == TacticalAI.HealthScript.death_counter)
             {
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
@@ -1432,7 +1432,7 @@ public class InGameBank : MonoBehaviour
             bombsinstiate.enabled = false;
             // Zombie mode compares the CharacterDamage counter, not the TacticalAI one, against
             // the zombie target. Head and body shot figures still come from TacticalAI.
-            if (InsantiateAiZombies.total_bombs == CharacterDamage.death_counter)
+            if (InsantiateAiZombies.total_zombies == CharacterDamage.death_counter)
             {
                killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
                head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;

@@ -161,60 +161,60 @@ public class InGameBuilding : MonoBehaviour
         // level 1 has its own block with 2 enemies and 2 minutes.
         if (LevelModeBuilding.level == 1)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (LevelModeBuilding.level >= 2)
         {
             // The chained assignment gives the kill target and the spawn count the same value, so
-            // the clear check (kills == total_bombs) lines up with the number spawned.
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            // the clear check (kills == total_enemies) lines up with the number spawned.
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             // Both timer fields get the same minute count, so a restart begins from the full
             // limit.
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (LevelModeBuilding.level >= 3)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (LevelModeBuilding.level >= 4)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
         if (LevelModeBuilding.level >= 5)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (LevelModeBuilding.level >= 6)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (LevelModeBuilding.level >= 7)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (LevelModeBuilding.level >= 8)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6; }
         if (LevelModeBuilding.level >= 10)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (LevelModeBuilding.level >= 11)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (LevelModeBuilding.level >= 12)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7; }
         if (LevelModeBuilding.level >= 13)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (LevelModeBuilding.level >= 14)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2; }
         if (LevelModeBuilding.level >= 15)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
 
         // This block runs after the 10–15 blocks, so level 9 ends with 9 enemies and a 5 minute
         // limit. For example, level 12 keeps the 11-enemy, 7-minute block.
         if (LevelModeBuilding.level == 9)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
         }
         Time.timeScale = 1;
@@ -233,56 +233,56 @@ public class InGameBuilding : MonoBehaviour
         CharacterDamage.death_counter = 0;
         if (ZombieSelectionBuilding.level == 1)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 2;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (ZombieSelectionBuilding.level >= 2)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (ZombieSelectionBuilding.level >= 3)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 4;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (ZombieSelectionBuilding.level >= 4)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 5;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
         if (ZombieSelectionBuilding.level >= 5)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 6;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (ZombieSelectionBuilding.level >= 6)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 7;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (ZombieSelectionBuilding.level >= 7)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 8;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (ZombieSelectionBuilding.level >= 8)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6; }
         if (ZombieSelectionBuilding.level >= 10)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 10;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (ZombieSelectionBuilding.level >= 11)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (ZombieSelectionBuilding.level >= 12)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7; }
         if (ZombieSelectionBuilding.level >= 13)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 12;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (ZombieSelectionBuilding.level >= 14)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 13;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2; }
         if (ZombieSelectionBuilding.level >= 15)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
 
         // As in the other tables, this runs last, so zombie level 9 gets 9 spawns
         // and 5 minutes.
         if (ZombieSelectionBuilding.level == 9)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
         }
         Time.timeScale = 1;
@@ -302,80 +302,80 @@ public class InGameBuilding : MonoBehaviour
         TacticalAI.HealthScript.death_counter = 0;
         if (HostageSelectionBuilding.level == 1)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (HostageSelectionBuilding.level >= 2)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (HostageSelectionBuilding.level >= 3)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 2;
-           InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 2;
+           InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (HostageSelectionBuilding.level >= 4)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
         if (HostageSelectionBuilding.level >= 5)
-        {  HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+        {  HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (HostageSelectionBuilding.level >= 6)
-        {  HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 3;
-           InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+        {  HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 3;
+           InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (HostageSelectionBuilding.level >= 7)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-          InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+          InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;}
         if (HostageSelectionBuilding.level >= 8)
-        {  HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-           InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+        {  HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+           InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6; }
         if (HostageSelectionBuilding.level >= 10)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-           InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+           InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (HostageSelectionBuilding.level >= 11)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8;
         }
         if (HostageSelectionBuilding.level >= 12)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7;
         }
         if (HostageSelectionBuilding.level >= 13)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3;
         }
         if (HostageSelectionBuilding.level >= 14)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (HostageSelectionBuilding.level >= 15)
         {
             // At 15 the hostage count jumps to 12.
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;
         }
         // Runs last. Hostage level 9 ends with 5 hostages, 9 enemies and 5 minutes.
         if (HostageSelectionBuilding.level == 9)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
         }
         Time.timeScale = 1;
@@ -395,69 +395,69 @@ public class InGameBuilding : MonoBehaviour
         if (BombSelectionBuilding.level == 1)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 2;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (BombSelectionBuilding.level >= 2)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (BombSelectionBuilding.level >= 3)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 2;
-           InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+           InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (BombSelectionBuilding.level >= 4)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 2;
-           InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+           InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
         if (BombSelectionBuilding.level >= 5)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;}
         if (BombSelectionBuilding.level >= 6)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 3;
-           InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+           InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (BombSelectionBuilding.level >= 7)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (BombSelectionBuilding.level >= 8)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6; }
         if (BombSelectionBuilding.level >= 10)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (BombSelectionBuilding.level >= 11)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (BombSelectionBuilding.level >= 12)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7; }
         if (BombSelectionBuilding.level >= 13)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (BombSelectionBuilding.level >= 14)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2; }
         if (BombSelectionBuilding.level >= 15)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
 
         // Runs last. Bomb level 9 ends with 5 bombs, 9 enemies and 5 minutes.
         if (BombSelectionBuilding.level == 9)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
         }
 
@@ -542,58 +542,58 @@ public class InGameBuilding : MonoBehaviour
         TacticalAI.HealthScript.death_counter = 0;
         if (LevelModeBuilding.level >= 2)
         {
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (LevelModeBuilding.level >= 3)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (LevelModeBuilding.level >= 4)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
         if (LevelModeBuilding.level >= 5)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (LevelModeBuilding.level >= 6)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (LevelModeBuilding.level >= 7)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (LevelModeBuilding.level >= 8)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6; }
         if (LevelModeBuilding.level >= 10)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (LevelModeBuilding.level >= 11)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (LevelModeBuilding.level >= 12)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7; }
         if (LevelModeBuilding.level >= 13)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (LevelModeBuilding.level >= 14)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2; }
         if (LevelModeBuilding.level >= 15)
-        { InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+        { InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
 
         if (LevelModeBuilding.level == 9)
           {
-             InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+             InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
            }
         Time.timeScale = 1;
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
-        // The banner text reads total_bombs after the table has run, so it shows the new level's
+        // The banner text reads total_enemies after the table has run, so it shows the new level's
         // target.
-        des_text.text = "Kill " + InsantiateAiS.total_bombs + " Enemy";
+        des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy";
 
         // Hides the objective banner 7 seconds later, measured in scaled time.
         Invoke("calltoext", 7.0f);
@@ -623,49 +623,49 @@ public class InGameBuilding : MonoBehaviour
         CharacterDamage.death_counter = 0;
         if (ZombieSelectionBuilding.level >= 2)
         {
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 3;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (ZombieSelectionBuilding.level >= 3)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 4;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (ZombieSelectionBuilding.level >= 4)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 5;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
         if (ZombieSelectionBuilding.level >= 5)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 6;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (ZombieSelectionBuilding.level >= 6)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 7;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (ZombieSelectionBuilding.level >= 7)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 8;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (ZombieSelectionBuilding.level >= 8)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6; }
         if (ZombieSelectionBuilding.level >= 10)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 10;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (ZombieSelectionBuilding.level >= 11)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (ZombieSelectionBuilding.level >= 12)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 11;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7; }
         if (ZombieSelectionBuilding.level >= 13)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 12;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (ZombieSelectionBuilding.level >= 14)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 13;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2; }
         if (ZombieSelectionBuilding.level >= 15)
-        { InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 15;
+        { InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
 
         if (ZombieSelectionBuilding.level == 9)
         {
-             InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount = 9;
+             InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
         }
 
@@ -673,7 +673,7 @@ public class InGameBuilding : MonoBehaviour
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
-        // The banner uses SpawnCount, which the table keeps equal to total_bombs.
+        // The banner uses SpawnCount, which the table keeps equal to total_zombies.
         des_text.text = "Kill " + InsantiateAiZombies.SpawnCount + " Zombies";
 
         Invoke("calltoext", 7.0f);
@@ -704,66 +704,66 @@ public class InGameBuilding : MonoBehaviour
         TacticalAI.HealthScript.death_counter = 0;
         if (HostageSelectionBuilding.level >= 2)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 1;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (HostageSelectionBuilding.level >= 3)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
         DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (HostageSelectionBuilding.level >= 4)
         {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 2;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
         if (HostageSelectionBuilding.level >= 5)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (HostageSelectionBuilding.level >= 6)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (HostageSelectionBuilding.level >= 7)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (HostageSelectionBuilding.level >= 8)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6; }
         if (HostageSelectionBuilding.level >= 10)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (HostageSelectionBuilding.level >= 11)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (HostageSelectionBuilding.level >= 12)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7;}
         if (HostageSelectionBuilding.level >= 13)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (HostageSelectionBuilding.level >= 14)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2; }
         if (HostageSelectionBuilding.level >= 15)
-        { HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+        { HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
 
 
         if (HostageSelectionBuilding.level == 9)
           {
-            HostageInsantiate.total_bombs = HostageInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            HostageInsantiate.total_hostages = HostageInsantiate.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
          }
 
@@ -771,7 +771,7 @@ public class InGameBuilding : MonoBehaviour
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
-        des_text.text = "Kill " + InsantiateAiS.total_bombs + " Enemy and take rescue of  " + HostageInsantiate.SpawnCount + " Hostage";
+        des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and take rescue of  " + HostageInsantiate.SpawnCount + " Hostage";
 
         Invoke("calltoext",7.0f);
     }
@@ -807,62 +807,62 @@ public class InGameBuilding : MonoBehaviour
         if (BombSelectionBuilding.level >= 2)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 1;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 3;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 3;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2;
         }
         if (BombSelectionBuilding.level >= 3)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 4;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 4;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (BombSelectionBuilding.level >= 4)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 2;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 5;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 5;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4; }
         if (BombSelectionBuilding.level >= 5)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 6;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 6;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (BombSelectionBuilding.level >= 6)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 3;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 7;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 7;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (BombSelectionBuilding.level >= 7)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 8;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 8;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5; }
         if (BombSelectionBuilding.level >= 8)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 6; }
         if (BombSelectionBuilding.level >= 10)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 10;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 10;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (BombSelectionBuilding.level >= 11)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 8; }
         if (BombSelectionBuilding.level >= 12)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 4;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 11;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 11;
             DisplayTimer.another_timing = DisplayTimer.minutes = 7; }
         if (BombSelectionBuilding.level >= 13)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 12;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 12;
             DisplayTimer.another_timing = DisplayTimer.minutes = 3; }
         if (BombSelectionBuilding.level >= 14)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 13;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 13;
             DisplayTimer.another_timing = DisplayTimer.minutes = 2; }
         if (BombSelectionBuilding.level >= 15)
         { bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 12;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 15;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 15;
             DisplayTimer.another_timing = DisplayTimer.minutes = 4;}
 
         if (BombSelectionBuilding.level == 9)
         {
             bombsInsantiate.total_bombs = bombsInsantiate.SpawnCount = 5;
-            InsantiateAiS.total_bombs = InsantiateAiS.SpawnCount = 9;
+            InsantiateAiS.total_enemies = InsantiateAiS.SpawnCount = 9;
             DisplayTimer.another_timing = DisplayTimer.minutes = 5;
         }
         // Here the dialog is hidden before unpausing, the reverse of the order used in the other
@@ -871,7 +871,7 @@ public class InGameBuilding : MonoBehaviour
         Time.timeScale = 1;
         desc_text.SetActive(true);
         desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
-        des_text.text = "Kill " + InsantiateAiS.total_bombs + " Enemy and defuse " + bombsInsantiate.SpawnCount + " bombs";
+        des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and defuse " + bombsInsantiate.SpawnCount + " bombs";
 
         Invoke("calltoext", 7.0f);
     }
@@ -895,7 +895,7 @@ public class InGameBuilding : MonoBehaviour
             INSATIATEAIS.enabled = false;
             // In zombie mode the kill target is copied from the spawn count, so the "x/y" readout
             // and the clear check both use the number of zombies spawned.
-            InsantiateAiZombies.total_bombs = InsantiateAiZombies.SpawnCount;
+            InsantiateAiZombies.total_zombies = InsantiateAiZombies.SpawnCount;
         }
         else
         {
@@ -919,11 +919,11 @@ public class InGameBuilding : MonoBehaviour
         coinz.text = "" + PlayerPrefs.GetInt("coins");
         if (MissionSelectBuilding.iszombies)
         {
-            death_text.text = CharacterDamage.death_counter + "/" + InsantiateAiZombies.total_bombs;
+            death_text.text = CharacterDamage.death_counter + "/" + InsantiateAiZombies.total_zombies;
         }
         else
         {
-            death_text.text = TacticalAI.HealthScript.death_counter + "/" + InsantiateAiS.total_bombs;
+            death_text.text = TacticalAI.HealthScript.death_counter + "/" + InsantiateAiS.total_enemies;
         }
         // Game over is polled each frame. The stats and dialog are refreshed every frame while the
         // flag stays set, and the restart button matching the current mode is shown.
@@ -990,7 +990,7 @@ public class InGameBuilding : MonoBehaviour
            
             // A bomb level clears only when both enemy kills and defused bombs equal their
             // targets. For example, level 3 needs 4 kills and 2 bombs.
-            if (InsantiateAiS.total_bombs == TacticalAI.HealthScript.death_counter && bombsInsantiate.total_bombs == NewBombTrigger.bomb_Counter)
+            if (InsantiateAiS.total_enemies == TacticalAI.HealthScript.death_counter && bombsInsantiate.total_bombs == NewBombTrigger.bomb_Counter)
             {
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
@@ -1020,13 +1020,13 @@ public class InGameBuilding : MonoBehaviour
             Next_levelMode.SetActive(false);
             Next_ZombiesMode.SetActive(false);
             insazombies.enabled = false;
-            bumbs_counter.text = "" + NewRescueHostage.hostage_counter + "/" + HostageInsantiate.total_bombs;
+            bumbs_counter.text = "" + NewRescueHostage.hostage_counter + "/" + HostageInsantiate.total_hostages;
             both_image_bomb_hostage.GetComponent<Image>().sprite = hostage_image;
             hosatgaeins.enabled = true;
             bombsinstiate.enabled = false;
             // A hostage level clears when the kill target and the rescue count are both met. Time
             // is frozen, as on the bomb path.
-            if (InsantiateAiS.total_bombs == TacticalAI.HealthScript.death_counter && HostageInsantiate.total_bombs == NewRescueHostage.hostage_counter)
+            if (InsantiateAiS.total_enemies == TacticalAI.HealthScript.death_counter && HostageInsantiate.total_hostages == NewRescueHostage.hostage_counter)
             {
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
@@ -1060,7 +1060,7 @@ public class InGameBuilding : MonoBehaviour
             insazombies.enabled = false;
             // Level Mode clears on kills alone. No counter is reset here, so the dialog is
             // re-shown every frame until Next_LevelMode clears the kill counter.
-            if (InsantiateAiS.total_bombs == TacticalAI.HealthScript.death_counter)
+            if (InsantiateAiS.total_enemies == TacticalAI.HealthScript.death_counter)
             {
                 killed_enemy2.text = "Killed: " + TacticalAI.HealthScript.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;
@@ -1089,7 +1089,7 @@ public class InGameBuilding : MonoBehaviour
             hosatgaeins.enabled = false;
             bombsinstiate.enabled = false;
             // Zombie clear compares zombie kills against the target set in Awake or Next_Zombies.
-            if (InsantiateAiZombies.total_bombs == CharacterDamage.death_counter)
+            if (InsantiateAiZombies.total_zombies == CharacterDamage.death_counter)
             {
                 killed_enemy2.text = "Killed: " + CharacterDamage.death_counter;
                 head_shots2.text = "Head Shots:" + TacticalAI.HealthScript.head_shots_counter;

@@ -11,7 +11,7 @@ public class InsantiateAiS : MonoBehaviour {
 
 	public GameObject[] enemies;
 
-	public static int total_bombs;
+	public static int total_enemies;
 
 	public GameObject[] points;
 
@@ -30,9 +30,9 @@ public class InsantiateAiS : MonoBehaviour {
     }
 	// Use this for initialization
 	void Start () {
-		// Records the starting count in Start, before Update lowers SpawnCount, so total_bombs
+		// Records the starting count in Start, before Update lowers SpawnCount, so total_enemies
 		// keeps the original number.
-		total_bombs = SpawnCount;
+		total_enemies = SpawnCount;
 		TotalZombie = 0;
 	}
   

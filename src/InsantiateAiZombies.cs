@@ -6,13 +6,13 @@ using UnityEngine;
 /// </summary>
 public class InsantiateAiZombies : MonoBehaviour {
 	public static int SpawnCount;
-	public static int total_bombs;
+	public static int total_zombies;
 
 	public GameObject[] enemies;
 	public GameObject[] points;
 
 	void Start () {
-		total_bombs = SpawnCount;
+		total_zombies = SpawnCount;
 	}
 
 	void Update () {

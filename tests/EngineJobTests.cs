@@ -30,7 +30,7 @@ public class EngineJobTests : SceneTest
 
         GameObject[] copies = Named("enemies").Where(o => o.name.EndsWith("(Clone)")).ToArray();
         Assert.Equal(3, copies.Length);
-        Assert.Equal(3, InsantiateAiS.total_bombs);
+        Assert.Equal(3, InsantiateAiS.total_enemies);
         Assert.All(copies, c => Assert.Contains(spawner.points, p => p.transform.position.x == c.transform.position.x));
     }
 

@@ -8,8 +8,8 @@ static class Mission
     {
         TacticalAI.HealthScript.death_counter = TacticalAI.HealthScript.head_shots_counter = TacticalAI.HealthScript.Body_shots_counter = 0;
         CharacterDamage.death_counter = NewBombTrigger.bomb_Counter = NewRescueHostage.hostage_counter = 0;
-        InsantiateAiS.SpawnCount = InsantiateAiS.total_bombs = bombsInsantiate.SpawnCount = bombsInsantiate.total_bombs = 0;
-        HostageInsantiate.SpawnCount = HostageInsantiate.total_bombs = InsantiateAiZombies.SpawnCount = InsantiateAiZombies.total_bombs = 0;
+        InsantiateAiS.SpawnCount = InsantiateAiS.total_enemies = bombsInsantiate.SpawnCount = bombsInsantiate.total_bombs = 0;
+        HostageInsantiate.SpawnCount = HostageInsantiate.total_hostages = InsantiateAiZombies.SpawnCount = InsantiateAiZombies.total_zombies = 0;
         InsantiateAI.DeadCount = 0;
         DisplayTimer.minutes = 5f;
         DisplayTimer.another_timing = DisplayTimer.timing = 0f;

@@ -154,7 +154,7 @@ public class OwnJobTests : SceneTest
         spawner.enabled = true;
         EngineHost.Frames(10);
         Assert.Equal(4, Named("enemies").Count(o => o.name.EndsWith("(Clone)")));
-        Assert.Equal(4, InsantiateAiZombies.total_bombs);
+        Assert.Equal(4, InsantiateAiZombies.total_zombies);
         Assert.Equal(0, InsantiateAiZombies.SpawnCount);
     }
 
