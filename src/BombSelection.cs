@@ -21,7 +21,7 @@ public class BombSelection : MonoBehaviour {
 	public GameObject locked5;
 	public GameObject locked6;
 	public GameObject locked7;
-	int i;
+	int page;
 	public GameObject locked8;
 	public GameObject locked9;
 	public GameObject locked10;
@@ -50,7 +50,7 @@ public class BombSelection : MonoBehaviour {
 		Time.timeScale = 1;
 		level_loading.SetActive (false);
 		isLevel_clicked = false;
-		i = 0;
+		page = 0;
 
 		//level2
 		if (PlayerPrefs.GetInt ("level3") >= 2) {
@@ -145,24 +145,24 @@ public class BombSelection : MonoBehaviour {
 
 
 	public void Next(){
-		i++;
+		page++;
 	}
 
 	public void Back()
 	{
-		i--;
+		page--;
 	}
 	
 	/// <summary>
-	/// Next and Back change i without bounds, so i is clamped to the range 0 to 2 here, once per
+	/// Next and Back change page without bounds, so page is clamped to the range 0 to 2 here, once per
 	/// frame.
 	/// </summary>
 	void Update () {
-		if (i <= 0) {
-			i = 0;
+		if (page <= 0) {
+			page = 0;
 		}
-		if (i>= 2) {
-			i = 2;
+		if (page>= 2) {
+			page = 2;
 		}
 		// While a level is flagged as clicked, the border panel is hidden again every frame.
 		if (isLevel_clicked) {

@@ -25,7 +25,7 @@ public class BombSelectionAssult : MonoBehaviour {
 	/// <summary>
 	/// Page index for Next and Back. Update clamps it to 0..2.
 	/// </summary>
-	int i;
+	int page;
 	public GameObject locked8;
 	public GameObject locked9;
 	public GameObject locked10;
@@ -51,7 +51,7 @@ public class BombSelectionAssult : MonoBehaviour {
 		Time.timeScale = 1;
 		level_loading.SetActive(false);
 		isLevel_clicked = false;
-		i = 0;
+		page = 0;
 		// PlayerPrefs.GetInt returns 0 for a missing key, so a fresh install shows every lock from
 		// 2 to 15. A saved value of 5 hides locks 2 to 5 and keeps 6 to 15.
 		if(PlayerPrefs.GetInt("bombAssult") >= 2)
@@ -211,29 +211,29 @@ public class BombSelectionAssult : MonoBehaviour {
 
 	public void Next()
 	{
-		i++;
+		page++;
 	}
 	public void Back()
 	{
-		i--;
+		page--;
 	}
 	/// <summary>
-	/// Next and Back change i without bounds, so between a call and the next frame i can sit at -1
+	/// Next and Back change page without bounds, so between a call and the next frame page can sit at -1
 	/// or 3. This clamp pulls it back to 0 or 2.
 	/// </summary>
 	void Update()
 	{
-		if(i <= 0)
+		if(page <= 0)
 		{
-			i = 0;
+			page = 0;
 		}
-		if(i == 1)
+		if(page == 1)
 		{
 
 		}
-		if(i >= 2)
+		if(page >= 2)
 		{
-			i = 2;
+			page = 2;
 		}
 		if(isLevel_clicked)
 		{

@@ -26,7 +26,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 	/// <summary>
 	/// Page index moved by Next and Back and held within 0..2 by Update.
 	/// </summary>
-	int i;
+	int page;
 	public GameObject locked8;
 	public GameObject locked9;
 	public GameObject locked10;
@@ -52,7 +52,7 @@ public class BombSelectionBuilding : MonoBehaviour {
 		Time.timeScale = 1;
 		level_loading.SetActive(false);
 		isLevel_clicked = false;
-		i = 0;
+		page = 0;
 		// A missing key reads as 0, so with no saved progress all fourteen locks stay visible. A
 		// saved value of 9 opens levels 2 to 9.
 		if(PlayerPrefs.GetInt("bombbuilding") >= 2)
@@ -212,28 +212,28 @@ public class BombSelectionBuilding : MonoBehaviour {
 
 	public void Next()
 	{
-		i++;
+		page++;
 	}
 	public void Back()
 	{
-		i--;
+		page--;
 	}
 	/// <summary>
-	/// The clamp runs once per frame, so i may briefly hold -1 or 3 right after Back or Next.
+	/// The clamp runs once per frame, so page may briefly hold -1 or 3 right after Back or Next.
 	/// </summary>
 	void Update()
 	{
-		if(i <= 0)
+		if(page <= 0)
 		{
-			i = 0;
+			page = 0;
 		}
-		if(i == 1)
+		if(page == 1)
 		{
 
 		}
-		if(i >= 2)
+		if(page >= 2)
 		{
-			i = 2;
+			page = 2;
 		}
 		if(isLevel_clicked)
 		{

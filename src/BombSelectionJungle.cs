@@ -16,7 +16,7 @@ public class BombSelectionJungle : MonoBehaviour {
 	/// <summary>
 	/// Page index changed by Next and Back. Update keeps it between 0 and 2.
 	/// </summary>
-	int i=0;
+	int page=0;
 	/// <summary>
 	/// Static, so the chosen level number still holds after the scene change.
 	/// </summary>
@@ -32,7 +32,7 @@ public class BombSelectionJungle : MonoBehaviour {
 		Time.timeScale=1;
 		level_loading.SetActive (false);
 		isLevel_clicked=false;
-		i=0;
+		page=0;
 	
 		// GetInt returns 0 when the key is missing, so on a fresh save every overlay from 2 to 15
 		// is shown.
@@ -125,26 +125,26 @@ public class BombSelectionJungle : MonoBehaviour {
 	}
 	public void Next()
 	{
-		i++;
+		page++;
 	}
 	public void Back()
 	{
-		i--;
+		page--;
 	}
 	// Update is called once per frame
 	void Update ()
 	{
-		if(i<=0)
+		if(page<=0)
 		{
-			i=0;
+			page=0;
 		}	
-		if (i==1) 
+		if (page==1) 
 		{
 			
 			}
-		if(i>=2)
+		if(page>=2)
 		{
-			i=2;
+			page=2;
 		}
 		if(isLevel_clicked)
 		{

@@ -26,7 +26,7 @@ public class HostageSelection : MonoBehaviour {
     public GameObject locked6;
     public GameObject locked7;
    
-	int i;
+	int page;
 
 	public GameObject locked8;
 	public GameObject locked9;
@@ -56,7 +56,7 @@ public class HostageSelection : MonoBehaviour {
         level_loading.SetActive(false);
         isLevel_clicked = false;
 
-		i = 0;
+		page = 0;
 
         // GetInt returns 0 for a missing key, so on a fresh save every padlock from 2 upward stays
         // shown. Level n opens once the saved value reaches n; a value of 5 opens levels 2 through
@@ -184,26 +184,26 @@ public class HostageSelection : MonoBehaviour {
     }
     public void Next()
     {
-        i++;
+        page++;
     }
     public void Back()
     {
-        i--;
+        page--;
     }
     // Update is called once per frame
     void Update ()
     {
 
-        // Next and Back change i without bounds and the clamp to 0..2 happens only here, so
-        // between a press and the next frame i can read -1 or 3.
-        if(i <= 0)
+        // Next and Back change page without bounds and the clamp to 0..2 happens only here, so
+        // between a press and the next frame page can read -1 or 3.
+        if(page <= 0)
         {
-            i = 0;
+            page = 0;
 
         }
-        if (i >= 2)
+        if (page >= 2)
         {
-            i = 2;
+            page = 2;
         
         }
 

@@ -25,7 +25,7 @@ public class HostageSelectionAssult : MonoBehaviour {
     public GameObject locked6;
     public GameObject locked7;
    
-	int i;
+	int page;
 
 	public GameObject locked8;
 	public GameObject locked9;
@@ -55,7 +55,7 @@ public class HostageSelectionAssult : MonoBehaviour {
         level_loading.SetActive(false);
         isLevel_clicked = false;
 
-		i = 0;
+		page = 0;
 
 		// GetInt returns 0 for a missing key, so a fresh save shows every padlock from 2 upward.
 		// Level n opens once the value reaches n; a value of 3 opens levels 2 and 3.
@@ -182,26 +182,26 @@ public class HostageSelectionAssult : MonoBehaviour {
     }
     public void Next()
     {
-        i++;
+        page++;
     }
     public void Back()
     {
-        i--;
+        page--;
     }
     // Update is called once per frame
     void Update ()
     {
 
-        // Next and Back are unbounded, and i is only clamped to 0..2 here, one frame after the
+        // Next and Back are unbounded, and page is only clamped to 0..2 here, one frame after the
         // press.
-        if(i <= 0)
+        if(page <= 0)
         {
-            i = 0;
+            page = 0;
 
         }
-        if (i >= 2)
+        if (page >= 2)
         {
-            i = 2;
+            page = 2;
         
         }
 

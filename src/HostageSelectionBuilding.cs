@@ -15,7 +15,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 	private bool isLevel_clicked;
 	public Color locked,unlocked;
 	public GameObject locked2,locked3,locked4,locked5,locked6,locked7;
-	private int i;
+	private int page;
 	public GameObject locked8,locked9,locked10,locked11,locked12,locked13,locked14,locked15;
 	
 	/// <summary>
@@ -41,7 +41,7 @@ public class HostageSelectionBuilding : MonoBehaviour {
 		// loads.
 		level_loading.SetActive (false);
 		isLevel_clicked = false;
-		i = 0;
+		page = 0;
 		// GetInt returns 0 for a missing key, so on a fresh save every overlay from 2 up is shown.
 		// Each check is independent: a saved 5 hides overlays 2 to 5 and shows 6 and above.
 		if (PlayerPrefs.GetInt ("HostageBuilding") >= 2) {
@@ -119,31 +119,31 @@ public class HostageSelectionBuilding : MonoBehaviour {
 
 	public void Next()
 	{
-		i++;
+		page++;
 	}
 	public void Back()
 	{
-		i--;
+		page--;
 		
 	}
 	
 	/// <summary>
-	/// Holds i within 0 to 2 however many times Next or Back is pressed.
+	/// Holds page within 0 to 2 however many times Next or Back is pressed.
 	/// </summary>
 	void Update()
 	{
-		if (i <= 0) 
+		if (page <= 0) 
 		{
-			i = 0;		
+			page = 0;		
 			
 		}
-		if (i == 1) {
+		if (page == 1) {
 			
 			
 		}
 		
-		if (i >= 2) {
-			i = 2;
+		if (page >= 2) {
+			page = 2;
 			
 		}
 		if (isLevel_clicked) 

@@ -15,7 +15,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 	private bool isLevel_clicked;
 	public Color locked,unlocked;
 	public GameObject locked2,locked3,locked4,locked5,locked6,locked7;
-	private int i;
+	private int page;
 	public GameObject locked8,locked9,locked10,locked11,locked12,locked13,locked14,locked15;
 	
 	/// <summary>
@@ -39,7 +39,7 @@ public class HostageSelectionJungle : MonoBehaviour {
 		Time.timeScale = 1;
 		level_loading.SetActive (false);
 		isLevel_clicked = false;
-		i = 0;
+		page = 0;
 		// A missing key reads as 0, so a new player sees every overlay from 2 upward. A saved 9
 		// hides overlays 2 to 9 and leaves 10 and above shown.
 		if (PlayerPrefs.GetInt ("HostageJungle") >= 2) {
@@ -117,31 +117,31 @@ public class HostageSelectionJungle : MonoBehaviour {
 
 	public void Next()
 	{
-		i++;
+		page++;
 	}
 	public void Back()
 	{
-		i--;
+		page--;
 		
 	}
 	
 	/// <summary>
-	/// Clamps i to the range 0 to 2 every frame.
+	/// Clamps page to the range 0 to 2 every frame.
 	/// </summary>
 	void Update()
 	{
-		if (i <= 0) 
+		if (page <= 0) 
 		{
-			i = 0;		
+			page = 0;		
 			
 		}
-		if (i == 1) {
+		if (page == 1) {
 			
 			
 		}
 		
-		if (i >= 2) {
-			i = 2;
+		if (page >= 2) {
+			page = 2;
 			
 		}
 		if (isLevel_clicked) 

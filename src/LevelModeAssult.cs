@@ -28,7 +28,7 @@ public class LevelModeAssult : MonoBehaviour
     public GameObject locked5;
     public GameObject locked6;
     public GameObject locked7;
-    private int i;
+    private int page;
     public GameObject locked8;
     public GameObject locked9;
     public GameObject locked10;
@@ -55,7 +55,7 @@ public class LevelModeAssult : MonoBehaviour
         Time.timeScale = 1;
         level_loading.SetActive(false);
         isLevel_clicked = false;
-        i = 0;
+        page = 0;
 
         // A missing key reads as 0, so on a fresh install every lock overlay from 2 to 15 shows.
         if (PlayerPrefs.GetInt("levelAssult") >= 2)
@@ -134,30 +134,30 @@ public class LevelModeAssult : MonoBehaviour
 
     public void Next()
     {
-        i+= 1;
+        page+= 1;
 
     }
 
     public void Back()
     {
-        i -= 1;
+        page -= 1;
 
     }
 
     /// <summary>
-    /// Clamps i to 0..2 every frame, so right after Next or Back it can briefly be -1 or 3.
+    /// Clamps page to 0..2 every frame, so right after Next or Back it can briefly be -1 or 3.
     /// </summary>
     void Update()
     {
 
-        if (i <= 0)
+        if (page <= 0)
         {
-            i = 0;
+            page = 0;
         }
 
-        if (i >= 2)
+        if (page >= 2)
         {
-            i = 2;
+            page = 2;
         }
 
     }

@@ -30,7 +30,7 @@ public class LevelModeBuilding : MonoBehaviour
 	public GameObject locked5;
 	public GameObject locked6;
 	public GameObject locked7;
-	private int i ;
+	private int page ;
 
 	public GameObject locked8;
 	public GameObject locked9;
@@ -65,7 +65,7 @@ public class LevelModeBuilding : MonoBehaviour
 		level_loading.SetActive (false);
 
 		isLevel_clicked = false;
-		i = 0;
+		page = 0;
 		if (PlayerPrefs.GetInt ("levelBuilding") >= 2) {
 			locked2.SetActive (false);
 		} else {
@@ -140,21 +140,21 @@ public class LevelModeBuilding : MonoBehaviour
 	}
 	public void Next()
 	{
-		i++;
+		page++;
 	}
 	public void Back()
 	{
-		i--;
+		page--;
 	}
 	/// <summary>
-	/// Clamps i to the range 0 to 2 each frame.
+	/// Clamps page to the range 0 to 2 each frame.
 	/// </summary>
 	void Update () {
-		if (i <= 0) {
-			i = 0;
+		if (page <= 0) {
+			page = 0;
 		}
-		if (i >= 2) {
-			i = 2;
+		if (page >= 2) {
+			page = 2;
 		}
 
 	}

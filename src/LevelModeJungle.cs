@@ -29,7 +29,7 @@ public class LevelModeJungle : MonoBehaviour
 	public GameObject locked5;
 	public GameObject locked6;
 	public GameObject locked7;
-	private int i ;
+	private int page ;
 
 
 	public GameObject locked8;
@@ -66,7 +66,7 @@ public class LevelModeJungle : MonoBehaviour
 		Time.timeScale = 1;
 		level_loading.SetActive (false);
 		isLevel_clicked = false;
-		i = 0;
+		page = 0;
 		// Level 1 has no lock overlay and is always playable.
 		if (PlayerPrefs.GetInt ("levelJungle") >= 2) {
 			locked2.SetActive (false);
@@ -142,22 +142,22 @@ public class LevelModeJungle : MonoBehaviour
 	}
 	public void Next()
 	{
-		i++;
+		page++;
 	}
 	public void Back()
 	{
-		i--;
+		page--;
 	}
 	/// <summary>
-	/// Keeps i within 0 to 2 after Next or Back. The clamp happens on the next frame, not at the
+	/// Keeps page within 0 to 2 after Next or Back. The clamp happens on the next frame, not at the
 	/// moment of the change.
 	/// </summary>
 	void Update () {
-		if (i <= 0) {
-			i = 0;
+		if (page <= 0) {
+			page = 0;
 		}
-		if (i >= 2) {
-			i = 2;
+		if (page >= 2) {
+			page = 2;
 		}
 
 	}

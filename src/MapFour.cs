@@ -32,7 +32,7 @@ public class MapFour : MonoBehaviour
 	/// Current page, from 0 to 2. Next and Back change it without bounds, and Update clamps it on
 	/// the next frame.
 	/// </summary>
-	int i =0;
+	int page =0;
 	
 	public Image locked8;
 	public Image locked9;
@@ -52,25 +52,25 @@ public class MapFour : MonoBehaviour
 	{
 		level_loading.SetActive (false);
 		isLevel_clicked = false;
-		i=0;
+		page=0;
 	}
 	public void Next()
 	{
-		// Pressing past the last page is harmless, because Update resets i to 2.
-		i++;
+		// Pressing past the last page is harmless, because Update resets page to 2.
+		page++;
 	}
 	public void Back()
 	{
-		i--;
+		page--;
 	}
 	// Update is called once per frame
 	void Update () 
 	{
-		// The clamp runs before the i == 1 check, so a value pushed below 0 shows page 0 in the
+		// The clamp runs before the page == 1 check, so a value pushed below 0 shows page 0 in the
 		// same frame.
-		if(i <= 0)
+		if(page <= 0)
 		{
-			i = 0 ;
+			page = 0 ;
 			Back_bt.SetActive(false);
 			next_bt.SetActive(true);
 			_tenn.SetActive (true);
@@ -78,7 +78,7 @@ public class MapFour : MonoBehaviour
 			_fiften.SetActive (false);
 		}
 		
-		if(i == 1)
+		if(page == 1)
 		{
 			Back_bt.SetActive(true);
 			next_bt.SetActive(true);
@@ -86,11 +86,11 @@ public class MapFour : MonoBehaviour
 			_thirty.SetActive(false);
 			_fiften.SetActive (true);
 		}
-		if (i >= 2)
+		if (page >= 2)
 		{
 			Back_bt.SetActive(true);
 			next_bt.SetActive(false);
-			i= 2;
+			page= 2;
 			_tenn.SetActive (false);
 			_thirty.SetActive(true);
 			_fiften.SetActive (false);

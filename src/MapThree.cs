@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using UnityEngine.Advertisements;
 
 /// <summary>
-/// Level-selection screen for the third map. Counter i picks one of three pages of buttons (_tenn,
+/// Level-selection screen for the third map. page picks one of three pages of buttons (_tenn,
 /// _fiften, _thirty), and each button is tinted from the saved "maplevel3" progress.
 /// </summary>
 public class MapThree : MonoBehaviour {
@@ -12,7 +12,7 @@ public class MapThree : MonoBehaviour {
    public GameObject next_bt,Back_bt,_tenn,_fiften,_thirty;
     public Color locked,unlocked;
     public Image locked2,locked3,locked4,locked5,locked6,locked7;
-    int i;
+    int page;
     public Image locked8, locked9, locked10, locked11, locked12, locked13,locked14,locked15;
     public static int level;
 
@@ -21,30 +21,30 @@ public class MapThree : MonoBehaviour {
         // The loading panel stays hidden until Play_mission starts a scene load.
         level_loading.SetActive(false);
         isLevel_clicked = false;
-        i = 0;
+        page = 0;
 	}
 	 public void Next()
     {
-        i++;
+        page++;
     }
      public void Back()
     {
-        i--;
+        page--;
     }
 	void Update ()
     {
         // Next and Back only move the counter. Clamping it to 0..2 here stops repeated clicks from
         // running past the first or last page; three Next clicks still show page 2.
-        if(i<=0)
+        if(page<=0)
         {
-            i = 0;
+            page = 0;
             Back_bt.SetActive(false);
             next_bt.SetActive(true);
             _tenn.SetActive(true);
             _thirty.SetActive(false);
             _fiften.SetActive(false);
         }
-        if(i==1)
+        if(page==1)
         {
             Back_bt.SetActive(true);
             next_bt.SetActive(true);
@@ -52,11 +52,11 @@ public class MapThree : MonoBehaviour {
             _thirty.SetActive(false);
             _fiften.SetActive(true);
         }
-        if(i>=2)
+        if(page>=2)
         {
             Back_bt.SetActive(true);
             next_bt.SetActive(false);
-            i = 2;
+            page = 2;
             _tenn.SetActive(false);
             _thirty.SetActive(true);
             _fiften.SetActive(false);

@@ -3,7 +3,7 @@ using UnityEngine.Advertisements;
 using UnityEngine.UI;
 
 /// <summary>
-/// Three level groups are paged by i (0, 1, 2), and the save key "maplevel2" gates levels 2 to 15.
+/// Three level groups are paged (page 0, 1, 2), and the save key "maplevel2" gates levels 2 to 15.
 /// A chosen level is handed on through static fields, which keep their values when Play_mission
 /// loads scene 3.
 /// </summary>
@@ -23,7 +23,7 @@ public class MapTwo : MonoBehaviour {
 	public Image locked5;
 	public Image locked6;
 	public Image locked7;
-	int i;
+	int page;
 	public Image locked8;
 	public Image locked9;
 	public Image locked10;
@@ -37,24 +37,24 @@ public class MapTwo : MonoBehaviour {
 	void Start() {
 		level_loading.SetActive (false);
 		isLevel_clicked = false;
-		i = 0;
+		page = 0;
 	}
 
 	public void Next () {
-		// There is no bound here. Update clamps i on the next frame, so extra presses past either
+		// There is no bound here. Update clamps page on the next frame, so extra presses past either
 		// end have no effect.
-		i = i + 1;
+		page = page + 1;
 	}
 
 	public void Back () {
-		i = i - 1;
+		page = page - 1;
 	}
 
 	void Update () {
-		// Only one group and the right arrows are shown for each page. The clamps below keep i in
+		// Only one group and the right arrows are shown for each page. The clamps below keep page in
 		// 0..2, so the checks must stay range tests and not exact equality.
-		if (i <= 0) {
-			i = 0;
+		if (page <= 0) {
+			page = 0;
 			Back_bt.SetActive (false);
 			next_bt.SetActive (true);
 			_tenn.SetActive (true);
@@ -62,7 +62,7 @@ public class MapTwo : MonoBehaviour {
 			_fiften.SetActive (false);
 		}
 
-		if (i == 1) {
+		if (page == 1) {
 			Back_bt.SetActive (true);
 			next_bt.SetActive (true);
 			_tenn.SetActive (false);
@@ -70,10 +70,10 @@ public class MapTwo : MonoBehaviour {
 			_fiften.SetActive (true);
 		}
 
-		if (i >= 2) {
+		if (page >= 2) {
 			Back_bt.SetActive (true);
 			next_bt.SetActive (false);
-			i = 2;
+			page = 2;
 			_tenn.SetActive (false);
 			_thirty.SetActive (true);
 			_fiften.SetActive (false);

@@ -25,7 +25,7 @@ public class ZombieMap1 : MonoBehaviour {
 	public GameObject locked5;
 	public GameObject locked6;
 	public GameObject locked7;
-	private int i = 0;
+	private int page = 0;
 	public GameObject locked8;
 	public GameObject locked9;
 	public GameObject locked10;
@@ -52,7 +52,7 @@ public class ZombieMap1 : MonoBehaviour {
 		Time.timeScale = 1;		
 		level_loading.SetActive(false);
 		isLevel_clicked = false;		
-		i = 0;	
+		page = 0;	
 	
 		// A missing key reads as 0, so on first run locks 2 to 15 all stay shown; level 1 has no
 		// lock.
@@ -146,19 +146,19 @@ public class ZombieMap1 : MonoBehaviour {
 	/// </summary>
 	public void Next()
 	{
-		i++;
+		page++;
 	}
 	public void Back()
 	{
-		i--;
+		page--;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		if(i<=0)
-		{	i=0;	}
-		if(i>=2)
-		{	i=2;	}		
+		if(page<=0)
+		{	page=0;	}
+		if(page>=2)
+		{	page=2;	}		
 		// While a level is flagged, the border panel is hidden again every frame; close_weapon_www
 		// clears the flag and shows it.
 		if(isLevel_clicked)

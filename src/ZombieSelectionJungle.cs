@@ -24,7 +24,7 @@ public class ZombieSelectionJungle : MonoBehaviour
 	public GameObject locked5;
 	public GameObject locked6;
 	public GameObject locked7;
-	int i = 0;
+	int page = 0;
 	public GameObject locked8;
 	public GameObject locked9;
 	public GameObject locked10;
@@ -53,7 +53,7 @@ public class ZombieSelectionJungle : MonoBehaviour
 		
 		level_loading.SetActive (false);
 		isLevel_clicked = false;
-		i = 0;
+		page = 0;
 		// A missing key reads as 0, so on a fresh install every overlay from 2 to 15 stays active
 		// and only level 1 is playable.
 		if (PlayerPrefs.GetInt ("ZombieJungle") >= 2) {
@@ -153,26 +153,26 @@ public class ZombieSelectionJungle : MonoBehaviour
 	/// </summary>
 	public void Next()
 	{
-		i+= 1;
+		page+= 1;
 	}
 	public void Back()
 	{
-		i-= 1;
+		page-= 1;
 	}
 	// Update is called once per frame
 	void Update ()
 	{
 		// Keeps the page index within 0 to 2; Back pressed on page 0 or Next pressed on page 2 is
 		// undone here.
-		if (i <= 0) {
-			i=0;
+		if (page <= 0) {
+			page=0;
 		} 
-		if(i ==1)
+		if(page ==1)
 		{
 		}
-		if(i>= 2)
+		if(page>= 2)
 		{
-			i= 2;
+			page= 2;
 		}
 		if (isLevel_clicked) {
 			

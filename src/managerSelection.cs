@@ -24,7 +24,7 @@ public class managerSelection : MonoBehaviour {
 	/// <summary>
 	/// Page index, changed by Next and Back and clamped to 0..2 in Update.
 	/// </summary>
-	int i;
+	int page;
 
 	public GameObject locked8;
 	public GameObject locked9;
@@ -58,7 +58,7 @@ public class managerSelection : MonoBehaviour {
 		isLevel_clicked = false;
 					
 			
-			i = 0;
+			page = 0;
 			
 // GetInt returns 0 for a missing key, so a fresh save shows levels 2 to 15 locked. Level 1 has no
 // lock. A saved 5 unlocks 2 through 5.
@@ -163,30 +163,30 @@ if (PlayerPrefs.GetInt ("level") >= 2) {
 	}
 
 	public void Next() {
-		i++;
+		page++;
 	}
 
 	public void Back() {
-		i--;
+		page--;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 
-		// Next and Back can move i out of range for a frame, and it is pulled back here.
-		if (i <= 0) 
+		// Next and Back can move page out of range for a frame, and it is pulled back here.
+		if (page <= 0) 
 		{
-			i = 0;
+			page = 0;
 		}
 		
-		if (i == 1) 
+		if (page == 1) 
 		{
 			
 		}
 		
-		if (i >= 2) 
+		if (page >= 2) 
 		{
-			i = 2;
+			page = 2;
 		}
 
 		// Keeps the border panel hidden every frame while a level is chosen. close_weapon_www
