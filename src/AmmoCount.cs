@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// </summary>
 public class AmmoCount : MonoBehaviour 
 {
-    public static int bull_left;
+    public static int bullets_left;
 	public static int ammo_curr;
     public WeaponBehavior WeaponBehaviorScript;
 
@@ -29,7 +29,7 @@ public class AmmoCount : MonoBehaviour
     void AmmoCounter()
     {
         
-            bull_left = WeaponBehaviorScript.bulletsLeft;
+            bullets_left = WeaponBehaviorScript.bulletsLeft;
 			ammo_curr = WeaponBehaviorScript.ammo;
                 
     }

@@ -2,11 +2,11 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class BombSlider : MonoBehaviour {
-	float valus;
+	float value;
 	// Use this for initialization
 	void Start () {
-		// valus is reset to 1 every time this component starts.
-		valus = 1f;
+		// value is reset to 1 every time this component starts.
+		value = 1f;
 	}
 	
 	// Update is called once per frame

@@ -27,10 +27,10 @@ public class InnerMap : MonoBehaviour
 	// (based on the narrowest dimension of the associated rect structure)
 	public float getMapRadius()
 	{
-		Vector3[] worldCorners = new Vector3[4];
-		InnerMapRect.GetLocalCorners(worldCorners);
+		Vector3[] localCorners = new Vector3[4];
+		InnerMapRect.GetLocalCorners(localCorners);
 		float mapRadius;
-		// worldCorners holds the local space coordinates of the four corners
+		// localCorners holds the local space coordinates of the four corners
 		//		
 		//		 [1] P ---------------------- P [2]
 		//		     |                      |
@@ -39,10 +39,10 @@ public class InnerMap : MonoBehaviour
 		//		     |                      |
 		//		 [0] P ---------------------- P [3]
 		
-		if (Mathf.Abs(worldCorners[0].x) < Mathf.Abs(worldCorners[0].y))
-			mapRadius = Mathf.Abs(worldCorners[0].x);
+		if (Mathf.Abs(localCorners[0].x) < Mathf.Abs(localCorners[0].y))
+			mapRadius = Mathf.Abs(localCorners[0].x);
 		else
-			mapRadius = Mathf.Abs(worldCorners[0].y);
+			mapRadius = Mathf.Abs(localCorners[0].y);
 		
 		return mapRadius;
 	}

@@ -108,7 +108,7 @@ public class KitJobTests : SceneTest
         gun.ammo = 60;
         EngineHost.Frame();
 
-        Assert.Equal(7, AmmoCount.bull_left);
+        Assert.Equal(7, AmmoCount.bullets_left);
         Assert.Equal(60, AmmoCount.ammo_curr);
     }
 
