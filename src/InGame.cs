@@ -680,7 +680,7 @@ public class InGame : MonoBehaviour
         Time.timeScale = 1.0f;
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         // The text reads total_enemies after the table has run, so it shows the final overridden
         // target.
         des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy";
@@ -785,7 +785,7 @@ public class InGame : MonoBehaviour
         Time.timeScale = 1.0f;
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         // This reads SpawnCount, which always equals total_zombies here because both are set in each
         // tier.
         des_text.text = "Kill " + InsantiateAiZombies.SpawnCount + " Zombies";
@@ -900,7 +900,7 @@ public class InGame : MonoBehaviour
         Time.timeScale = 1.0f;
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and take rescue of  " + HostageInsantiate.SpawnCount +" Hostage";
         Invoke("calltoext", 7f);
 
@@ -1023,7 +1023,7 @@ public class InGame : MonoBehaviour
 
         Time.timeScale = 1.0f;
         desc_text.SetActive(true);
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and defuse " + bombsInsantiate.SpawnCount + " bombs";
         Invoke("calltoext", 7f);
 
@@ -1281,7 +1281,7 @@ public class InGame : MonoBehaviour
             Invoke("TextFlae", 12);
         }
         // The wave 2 banner fires when either counter reaches exactly 4. Setting isWaveOneShown back
-        // to false lets the wave 1 check fire again if a counter is later reset to 0.
+        // to false lets the wave 1 check fire again if both counters are later reset to 0.
         if (CharacterDamage.death_counter == 4 && isWaveOneShown == true || TacticalAI.HealthScript.death_counter == 4 && isWaveOneShown == true)
         {
             wave_text.gameObject.SetActive(true);

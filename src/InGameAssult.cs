@@ -595,7 +595,7 @@ public class InGameAssult : MonoBehaviour {
 
         // The briefing banner is animated in and then hidden by calltoext after 7 seconds. It
         // reads total_enemies after the table has set it, so the text matches the new level.
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy";
         Invoke("calltoext", 7f);
     }
@@ -678,7 +678,7 @@ public class InGameAssult : MonoBehaviour {
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
 
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         // The zombie briefing reads SpawnCount, but the table keeps it equal to total_zombies, so
         // the number shown is the kill target.
         des_text.text = "Kill " + InsantiateAiZombies.SpawnCount + " Zombies";
@@ -778,7 +778,7 @@ public class InGameAssult : MonoBehaviour {
         Time.timeScale = 1f;
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and take rescue of  " + HostageInsantiate.SpawnCount + " Hostage";
         Invoke("calltoext", 7f);
     }
@@ -879,7 +879,7 @@ public class InGameAssult : MonoBehaviour {
         Time.timeScale = 1f;
         desc_text.SetActive(true);
 
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and defuse " + bombsInsantiate.SpawnCount + " bombs";
         Invoke("calltoext", 7f);
     }

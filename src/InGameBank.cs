@@ -786,7 +786,7 @@ public class InGameBank : MonoBehaviour
 
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         // The briefing uses the new kill target. It stays visible for 7 seconds, when calltoext
         // hides it.
         des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy";
@@ -908,7 +908,7 @@ public class InGameBank : MonoBehaviour
 
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         // The zombie briefing reads SpawnCount. It always equals total_zombies after the table
         // above.
         des_text.text = "Kill " + InsantiateAiZombies.SpawnCount + " Zombies";
@@ -1044,7 +1044,7 @@ public class InGameBank : MonoBehaviour
 
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         // The briefing text is built after the table runs, so it shows the new level's enemy and
         // hostage counts.
         des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and take rescue of " +" " + HostageInsantiate.SpawnCount +" Hostage";
@@ -1185,7 +1185,7 @@ public class InGameBank : MonoBehaviour
 
 
         desc_text.SetActive(true);
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         // The briefing shows the new level's enemy target and bomb count.
         des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and defuse "+bombsInsantiate.SpawnCount  +" bombs";
         Invoke("calltoext", 7f);
@@ -1341,7 +1341,7 @@ public class InGameBank : MonoBehaviour
                 // Like the other clear blocks, this stops time, so the clock cannot run out behind
                 // the cleared dialog.
                 Time.timeScale = 0;
-                // Clearing isClearedAdShown lets the completion ad fire once per scene load. Next and
+                // isClearedAdShown lets the completion ad fire once per scene load. Next and
                 // restart methods never reset it, so later clears in the same scene show no ad.
                 if (isClearedAdShown == false)
                 {

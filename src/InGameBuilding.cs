@@ -590,7 +590,7 @@ public class InGameBuilding : MonoBehaviour
         Time.timeScale = 1;
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         // The banner text reads total_enemies after the table has run, so it shows the new level's
         // target.
         des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy";
@@ -672,7 +672,7 @@ public class InGameBuilding : MonoBehaviour
         Time.timeScale = 1;
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         // The banner uses SpawnCount, which the table keeps equal to total_zombies.
         des_text.text = "Kill " + InsantiateAiZombies.SpawnCount + " Zombies";
 
@@ -770,7 +770,7 @@ public class InGameBuilding : MonoBehaviour
         Time.timeScale = 1;
         Dialog_Cleared.SetActive(false);
         desc_text.SetActive(true);
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and take rescue of  " + HostageInsantiate.SpawnCount + " Hostage";
 
         Invoke("calltoext",7.0f);
@@ -870,7 +870,7 @@ public class InGameBuilding : MonoBehaviour
         Dialog_Cleared.SetActive(false);
         Time.timeScale = 1;
         desc_text.SetActive(true);
-        desc_text.gameObject.GetComponent<Animator>().SetTrigger("desc");
+        desc_text.GetComponent<Animator>().SetTrigger("desc");
         des_text.text = "Kill " + InsantiateAiS.total_enemies + " Enemy and defuse " + bombsInsantiate.SpawnCount + " bombs";
 
         Invoke("calltoext", 7.0f);
