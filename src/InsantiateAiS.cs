@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Spawns the SpawnCount objects one per frame, all at once, with no delay.
+/// Spawns the SpawnCount objects one per frame, with no delay.
 /// </summary>
 public class InsantiateAiS : MonoBehaviour {
 	public int TotalZombie;
@@ -48,7 +48,6 @@ public class InsantiateAiS : MonoBehaviour {
             Instantiate(enemies[index], points[pointsIndex].transform.position,
                 points[pointsIndex].transform.rotation);
 
-            // When SpawnCount is zero or negative, nothing is spawned.
             SpawnCount--;
             
         }
