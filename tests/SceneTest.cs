@@ -13,4 +13,11 @@ public abstract class SceneTest
     {
         return EngineHost.Objects.Where(o => o.name.StartsWith(prefix)).ToArray();
     }
+
+    // The clips playing now.
+    protected static AudioClip[] Playing()
+    {
+        return EngineHost.Objects.SelectMany(o => o.GetComponentsInChildren<AudioSource>(true))
+            .Where(a => a.isPlaying).Select(a => a.clip).ToArray();
+    }
 }

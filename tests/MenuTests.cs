@@ -1,9 +1,45 @@
-using System.Linq;
+using System;
 using UnityEngine;
 using Xunit;
 
-public class OwnJobTests : SceneTest
+public class MenuTests : SceneTest
 {
+    [Fact]
+    public void AreaTabShowsItsPanelsAndHighlightsItsTab()
+    {
+        MAINSelection menu = EngineHost.Load<MAINSelection>();
+        EngineHost.Frame();
+        menu.buildingb.image.color = new Color(0f, 1f, 0f);
+        AdsManager.Instance.asked.Clear();
+        menu.jungle();
+
+        Assert.True(menu.jungle_level.activeSelf && menu.Sjungle_level.activeSelf);
+        Assert.False(menu.dust_level.activeSelf || menu.Sdust_level.activeSelf || menu.building_level.activeSelf
+            || menu.Sbuilding_level.activeSelf || menu.Assult_level.activeSelf || menu.SAssult_level.activeSelf);
+        Assert.True(menu.junglegb.GetComponent<TweenColor>().enabled);
+        Assert.False(menu.dustb.GetComponent<TweenColor>().enabled || menu.buildingb.GetComponent<TweenColor>().enabled
+            || menu.assultb.GetComponent<TweenColor>().enabled);
+        Assert.Equal(Color.white, menu.buildingb.image.color);
+        Assert.Equal(new[] { menu.audioclip }, Playing());
+        Assert.Equal(new[] { "ShowBannerAtTop" }, AdsManager.Instance.asked);
+    }
+
+    [Fact]
+    public void MapTabShowsTheChosenMapAndSavesIt()
+    {
+        MapSelection maps = EngineHost.Load<MapSelection>();
+        maps.highlighted = new Color(1f, 0f, 0f);
+        maps.Map3();
+        EngineHost.Frame();
+
+        Assert.Equal(3, PlayerPrefs.GetInt("counter"));
+        Assert.Equal("MAP 3", maps.Map_tite.text);
+        Assert.True(maps.Map_3.activeSelf);
+        Assert.False(maps.Map_1.activeSelf || maps.Map_2.activeSelf || maps.Map_4.activeSelf);
+        Assert.Equal(maps.highlighted, maps.Map3_Button.color);
+        Assert.Equal(maps.normal, maps.Map1_Button.color);
+    }
+
     [Fact]
     public void MissionTypeSetsOneFlagAndTheDustScreenFollowsIt()
     {
@@ -73,6 +109,24 @@ public class OwnJobTests : SceneTest
         Assert.True(MissionSelectJungle.isHostage && !MissionSelectJungle.isLevelMode);
     }
 
+    [Theory]
+    [InlineData(typeof(HostageSelection), "level2")]
+    [InlineData(typeof(HostageSelectionAssult), "HostageAssult")]
+    [InlineData(typeof(HostageSelectionBuilding), "HostageBuilding")]
+    [InlineData(typeof(HostageSelectionJungle), "HostageJungle")]
+    public void HostageListOpensPadlockFifteenAtFifteen(Type list, string key)
+    {
+        PlayerPrefs.SetInt(key, 14);
+        dynamic at14 = EngineHost.Load(list);
+        EngineHost.Frame();
+        Assert.True(at14.locked15.activeSelf);
+
+        PlayerPrefs.SetInt(key, 15);
+        dynamic at15 = EngineHost.Load(list);
+        EngineHost.Frame();
+        Assert.False(at15.locked15.activeSelf);
+    }
+
     [Fact]
     public void BombListSetsTheBombCount()
     {
@@ -140,42 +194,5 @@ public class OwnJobTests : SceneTest
         Assert.Equal(11, MapThree.level);
         Assert.Equal(11, InsantiateAI.DeadCount);
         Assert.Equal(8f, DisplayTimer.minutes);
-    }
-
-    [Fact]
-    public void ZombieSpawnerPlacesItsCountOnceSwitchedOn()
-    {
-        InsantiateAiZombies.SpawnCount = 4;
-        InsantiateAiZombies spawner = EngineHost.Load<InsantiateAiZombies>();
-        spawner.enabled = false;
-        EngineHost.Frames(3);
-        Assert.DoesNotContain(Named("enemies"), o => o.name.EndsWith("(Clone)"));
-
-        spawner.enabled = true;
-        EngineHost.Frames(10);
-        Assert.Equal(4, Named("enemies").Count(o => o.name.EndsWith("(Clone)")));
-        Assert.Equal(4, InsantiateAiZombies.total_zombies);
-        Assert.Equal(0, InsantiateAiZombies.SpawnCount);
-    }
-
-    [Fact]
-    public void TimerCountsDownInScaledTimeAndEndsTheGame()
-    {
-        DisplayTimer.minutes = 2f;
-        DisplayTimer timer = EngineHost.Load<DisplayTimer>();
-        EngineHost.Frame(30f);
-        Assert.Equal("1:30", timer.timer_text.text);
-        Assert.Equal(0.5f, DisplayTimer.timing);
-        Assert.False(DisplayTimer.isGameOver);
-
-        Time.timeScale = 0f;
-        EngineHost.Frame(30f);
-        Assert.Equal(1.5f, DisplayTimer.minutes);
-
-        Time.timeScale = 1f;
-        EngineHost.Frame(120f);
-        Assert.Equal("0:00", timer.timer_text.text);
-        Assert.Equal(2f, DisplayTimer.timing);
-        Assert.True(DisplayTimer.isGameOver);
     }
 }

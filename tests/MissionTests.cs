@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -25,9 +26,9 @@ static class Mission
     }
 }
 
-public class MissionJobTests : SceneTest
+public class MissionTests : SceneTest
 {
-    public MissionJobTests() { Mission.Fresh(); }
+    public MissionTests() { Mission.Fresh(); }
 
     [Fact]
     public void DustBombMissionStartsWithItsSpawnerHudAndNextButton()
@@ -329,5 +330,54 @@ public class MissionJobTests : SceneTest
         EngineHost.Frame();
         Assert.True(two.Dialog_Over.activeSelf);
         Assert.Equal(0f, Time.timeScale);
+    }
+
+    [Fact]
+    public void TimerCountsDownInScaledTimeAndEndsTheGame()
+    {
+        DisplayTimer.minutes = 2f;
+        DisplayTimer timer = EngineHost.Load<DisplayTimer>();
+        EngineHost.Frame(30f);
+        Assert.Equal("1:30", timer.timer_text.text);
+        Assert.Equal(0.5f, DisplayTimer.timing);
+        Assert.False(DisplayTimer.isGameOver);
+
+        Time.timeScale = 0f;
+        EngineHost.Frame(30f);
+        Assert.Equal(1.5f, DisplayTimer.minutes);
+
+        Time.timeScale = 1f;
+        EngineHost.Frame(120f);
+        Assert.Equal("0:00", timer.timer_text.text);
+        Assert.Equal(2f, DisplayTimer.timing);
+        Assert.True(DisplayTimer.isGameOver);
+    }
+
+    [Theory]
+    [InlineData(typeof(InGame))]
+    [InlineData(typeof(InGameBuilding))]
+    [InlineData(typeof(InGameBank))]
+    public void ClearedLevelShowsItsTimingOnTheClearedDialog(Type mission)
+    {
+        EngineHost.Load<MissionSelect>().Level_Mode();
+        EngineHost.Load<MissionSelectBuilding>().Level_Mode();
+        EngineHost.Load<MissionSelectJungle>().Level_Mode();
+        InsantiateAiS.SpawnCount = 2;
+        DisplayTimer.minutes = 2f;
+        dynamic scene = EngineHost.Load(mission);
+        EngineHost.Load<DisplayTimer>();
+        EngineHost.Frame(30f);
+        TacticalAI.HealthScript.death_counter = 2;
+        EngineHost.Frame();
+
+        Assert.True(scene.Dialog_Cleared.activeSelf);
+        Assert.Equal("Timing:0.5 Minutes", scene.overall_timing2.text);
+        Assert.Equal("", scene.overall_timing.text);
+
+        // It stays cleared however long, with one completion ad.
+        Mission.Run(600f, 10f);
+        Assert.True(scene.Dialog_Cleared.activeSelf);
+        Assert.False(scene.Dialog_Over.activeSelf || DisplayTimer.isGameOver);
+        Assert.Equal(new[] { "LevelCompleteee" }, AdsManager.Instance.asked);
     }
 }

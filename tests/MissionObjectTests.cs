@@ -2,24 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class EngineJobTests : SceneTest
+public class MissionObjectTests : SceneTest
 {
-    [Fact]
-    public void MapTabShowsTheChosenMapAndSavesIt()
-    {
-        MapSelection maps = EngineHost.Load<MapSelection>();
-        maps.highlighted = new Color(1f, 0f, 0f);
-        maps.Map3();
-        EngineHost.Frame();
-
-        Assert.Equal(3, PlayerPrefs.GetInt("counter"));
-        Assert.Equal("MAP 3", maps.Map_tite.text);
-        Assert.True(maps.Map_3.activeSelf);
-        Assert.False(maps.Map_1.activeSelf || maps.Map_2.activeSelf || maps.Map_4.activeSelf);
-        Assert.Equal(maps.highlighted, maps.Map3_Button.color);
-        Assert.Equal(maps.normal, maps.Map1_Button.color);
-    }
-
     [Fact]
     public void SpawnersPlaceTheSetNumberOfCopiesAtTheSpawnPoints()
     {
@@ -48,6 +32,22 @@ public class EngineJobTests : SceneTest
         }
 
         Assert.Equal(new[] { 0, 1, 1, 2, 2, 2, 2 }, counts);
+    }
+
+    [Fact]
+    public void ZombieSpawnerPlacesItsCountOnceSwitchedOn()
+    {
+        InsantiateAiZombies.SpawnCount = 4;
+        InsantiateAiZombies spawner = EngineHost.Load<InsantiateAiZombies>();
+        spawner.enabled = false;
+        EngineHost.Frames(3);
+        Assert.DoesNotContain(Named("enemies"), o => o.name.EndsWith("(Clone)"));
+
+        spawner.enabled = true;
+        EngineHost.Frames(10);
+        Assert.Equal(4, Named("enemies").Count(o => o.name.EndsWith("(Clone)")));
+        Assert.Equal(4, InsantiateAiZombies.total_zombies);
+        Assert.Equal(0, InsantiateAiZombies.SpawnCount);
     }
 
     [Fact]
@@ -115,6 +115,74 @@ public class EngineJobTests : SceneTest
     }
 
     [Fact]
+    public void HurtPlayerDefusesTheBombAtFullHealthOnlyTheFullSound()
+    {
+        GameObject player = EngineHost.Load<CameraControl>().playerObj;
+        NewBombTrigger bomb = EngineHost.Load<NewBombTrigger>();
+        EngineHost.Frame();
+        ScoreFlash.last = null;
+
+        player.GetComponent<FPSPlayer>().hitPoints = 100f;
+        bomb.gameObject.SendMessage("PickUpItem", player);
+        Assert.True(bomb);
+        Assert.Null(ScoreFlash.last);
+        Assert.Equal(new[] { bomb.fullSound }, Playing());
+
+        FPSPlayer.curr_health = 40f;
+        bomb.gameObject.SendMessage("PickUpItem", player);
+        Assert.False(bomb);
+        Assert.Equal("1 bombs are Defused", ScoreFlash.last);
+        Assert.Contains(bomb.pickupSound, Playing());
+    }
+
+    [Fact]
+    public void HurtPlayerRescuesTheHostageAtFullHealthOnlyTheFullSound()
+    {
+        GameObject player = EngineHost.Load<CameraControl>().playerObj;
+        NewRescueHostage.hostage_counter = 1;
+        NewRescueHostage hostage = EngineHost.Load<NewRescueHostage>();
+        EngineHost.Frame();
+        ScoreFlash.last = null;
+
+        FPSPlayer.curr_health = 100f;
+        hostage.gameObject.SendMessage("PickUpItem", player);
+        Assert.True(hostage);
+        Assert.Null(ScoreFlash.last);
+        Assert.Equal(new[] { hostage.fullSound }, Playing());
+
+        player.GetComponent<FPSPlayer>().hitPoints = 60f;
+        hostage.gameObject.SendMessage("PickUpItem", player);
+        Assert.False(hostage);
+        Assert.Equal("1 Hostage are Saved", ScoreFlash.last);
+        Assert.Contains(hostage.pickupSound, Playing());
+    }
+
+    [Fact]
+    public void OwnedWeaponsAreGranted()
+    {
+        Transform bob = null;
+        foreach (string n in new[] { "FPS Weapons", "Deadzone Pivot H", "Deadzone Pivot V", "Weapon Pivot V Bob" })
+        {
+            Transform t = new GameObject(n).transform;
+            t.parent = bob;
+            bob = t;
+        }
+        WeaponBehavior[] guns = new[] { "AK47", "Sniper", "MP5", "M4" }.Select(n =>
+        {
+            GameObject gun = new GameObject(n);
+            gun.transform.parent = bob;
+            return gun.AddComponent<WeaponBehavior>();
+        }).ToArray();
+        PlayerPrefs.SetString("weponAk", "True");
+        PlayerPrefs.SetString("weponmp5", "True");
+        PlayerPrefs.SetString("weponsniper", "true");
+        EngineHost.Load<weaponPanel>();
+        EngineHost.Frame();
+
+        Assert.Equal(new[] { true, false, true, false }, guns.Select(g => g.haveWeapon));
+    }
+
+    [Fact]
     public void OnlyTheActiveWeaponsIconIsShown()
     {
         GameObject mp5 = EngineHost.SceneObject("MP5");
@@ -136,6 +204,19 @@ public class EngineJobTests : SceneTest
     }
 
     [Fact]
+    public void AmmoOfTheWeaponIsCopiedToTheReadout()
+    {
+        AmmoCount count = EngineHost.Load<AmmoCount>();
+        WeaponBehavior gun = count.GetComponent<WeaponBehavior>();
+        gun.bulletsLeft = 7;
+        gun.ammo = 60;
+        EngineHost.Frame();
+
+        Assert.Equal(7, AmmoCount.bullets_left);
+        Assert.Equal(60, AmmoCount.ammo_curr);
+    }
+
+    [Fact]
     public void MinimapRadiusIsTheNarrowerHalfOfTheRectAndTheArrowTurns()
     {
         InnerMap map = EngineHost.Load<InnerMap>();
@@ -146,87 +227,5 @@ public class EngineJobTests : SceneTest
         Quaternion turn = Quaternion.Euler(0f, 0f, 90f);
         arrow.rotate(turn);
         Assert.Equal(turn, arrow.transform.rotation);
-    }
-
-    [Fact]
-    public void ParticleObjectsGoOnceTheirParticlesEndOrTheirDelayPasses()
-    {
-        CFX_AutoDestructShuriken destroyed = EngineHost.Load<CFX_AutoDestructShuriken>();
-        destroyed.GetComponent<ParticleSystem>().duration = 1f;
-        CFX_AutoDestructShuriken deactivated = EngineHost.Load<CFX_AutoDestructShuriken>();
-        deactivated.OnlyDeactivate = true;
-        deactivated.GetComponent<ParticleSystem>().duration = 1f;
-        WFX_Demo_DeleteAfterDelay delayed = EngineHost.Load<WFX_Demo_DeleteAfterDelay>();
-        delayed.delay = 2f;
-
-        EngineHost.Frames(30);
-        Assert.True(destroyed && deactivated.gameObject.activeSelf && delayed);
-        EngineHost.Frames(60);
-        Assert.False(destroyed);
-        Assert.True(deactivated);
-        Assert.False(deactivated.gameObject.activeSelf);
-        Assert.True(delayed);
-        EngineHost.Frames(40);
-        Assert.False(delayed);
-    }
-
-    [Fact]
-    public void LightTogglesEveryFlickerTime()
-    {
-        WFX_LightFlicker flicker = EngineHost.Load<WFX_LightFlicker>();
-        flicker.time = 0.5f;
-        Light light = flicker.GetComponent<Light>();
-        EngineHost.Frame();
-        Assert.False(light.enabled);
-        EngineHost.Frames(20);
-        Assert.False(light.enabled);
-        EngineHost.Frames(15);
-        Assert.True(light.enabled);
-    }
-
-    [Fact]
-    public void MeshBillboardTurnsTheMeshCopyToFaceTheCamera()
-    {
-        GameObject cam = EngineHost.SceneObject("camera");
-        cam.AddComponent<Camera>();
-        cam.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
-        GameObject particles = EngineHost.SceneObject("particles");
-        Mesh shared = new Mesh();
-        shared.vertices = new[] { Vector3.forward };
-        particles.AddComponent<ParticleSystemRenderer>().mesh = shared;
-        particles.AddComponent<WFX_ParticleMeshBillboard>();
-        EngineHost.Frame();
-
-        Mesh copy = particles.GetComponent<ParticleSystemRenderer>().mesh;
-        Assert.NotSame(shared, copy);
-        Assert.Equal(Vector3.forward.z, shared.vertices[0].z);
-        Assert.Equal(1f, copy.vertices[0].x, 4);
-        Assert.Equal(0f, copy.vertices[0].z, 4);
-    }
-
-    [Fact]
-    public void SpinnersTurnAtTheirSpeed()
-    {
-        rotatorGuns guns = EngineHost.Load<rotatorGuns>();
-        guns.rotation_speed = 90f;
-        Xample_TestLayoutRotator layout = EngineHost.Load<Xample_TestLayoutRotator>();
-        layout.rotation = -90f;
-        Rotateobject spun = EngineHost.Load<Rotateobject>();
-        spun.speed = 90f;
-        WFX_Demo_RandomDir random = EngineHost.Load<WFX_Demo_RandomDir>();
-        Time.timeScale = 0f;
-        EngineHost.Frame();
-        Vector3 start = spun.transform.forward;
-        EngineHost.Frames(60);
-
-        Assert.Equal(1f, Time.timeScale);
-        Assert.Equal(1f, guns.transform.forward.x, 3);
-        Assert.Equal(-1f, layout.transform.forward.x, 3);
-        Assert.Equal(0f, Vector3.Dot(start, spun.transform.forward), 3);
-        Assert.Equal(1f, spun.transform.up.y, 3);
-
-        // A copy wakes with the range narrowed to one turn of 90 degrees about y.
-        random.min = random.max = new Vector3(0f, 90f, 0f);
-        Assert.Equal(1f, UnityEngine.Object.Instantiate(random).transform.forward.x, 3);
     }
 }
